@@ -1,0 +1,14 @@
+using Xamarin.Forms.Platform.Android;
+
+namespace MILENEX.Controls.Droid.Renderers
+{
+    public class MvxContentPageRenderer: PageRenderer
+    {
+        /// <summary>
+        /// Uses the context stored by Init, so Init must run before this renderer is created.
+        /// </summary>
+        public MvxContentPageRenderer(): base(MilenexControls.Context)
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace MILENEX.Controls.Services.HapticFeedback
+{
+    public enum MilenexHapticFeedbackType
+  {
+    Click,
+    LongPress
+  }
+}
