@@ -23,7 +23,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs
                 // A 0.3 unit height gives a hairline separator.
                 _seperatorStyle.Setters.Add(new Setter
                 {
-                    Property = VisualElement.HeightProperty,
+                    Property = VisualElement.HeightRequestProperty,
                     Value = 0.3
                 });
         

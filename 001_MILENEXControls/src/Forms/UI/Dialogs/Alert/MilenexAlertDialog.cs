@@ -46,7 +46,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Alert
 
         internal override View Build()
         {
-            SetContainer(_milenexAlertDialog.BackgroundColor);
+            SetContainer(_milenexAlertDialog.DialogBackgroundColor);
 
             SetDialogContainerProperties(_milenexAlertDialog.Config);
             SetTitleLabelProperties(_milenexAlertDialog.Config);

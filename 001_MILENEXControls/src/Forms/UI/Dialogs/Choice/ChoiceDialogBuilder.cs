@@ -34,7 +34,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Choice
             Orientation = StackOrientation.Vertical
         };
 
-        private readonly IList<ChoiceItem> _items;
+        private readonly List<ChoiceItem> _items;
 
         /// <summary>
         /// Index of the highlighted item for keyboard navigation; it starts at 0, matching the

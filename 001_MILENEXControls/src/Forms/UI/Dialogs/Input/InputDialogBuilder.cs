@@ -110,6 +110,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Input
         private void SetEntryProperties()
         {
             _entry.Placeholder = _milenexInputDialog.Config.Placeholder;
+            _entry.MaxLength = _milenexInputDialog.Config.MaxLength;
             _entry.Margin = new Thickness(0, 10, 0, 10);
             _entry.BackgroundColor = Color.White;
             _entry.FontFamily = _milenexInputDialog.Config.FontFamily;
