@@ -157,7 +157,7 @@ namespace Velnefen.Api.Api
         {
             // Only Data is returned, so the status code and headers are dropped. Use
             // GetAppDataWithHttpInfo when the response to If-None-Match has to be inspected.
-            Velnefen.Api.Client.ApiResponse<AppData> localVarResponse = GetAppDataWithHttpInfo(appVersion, ifNoneMatch);
+            Velnefen.Api.Client.ApiResponse<AppData> localVarResponse = GetAppDataWithHttpInfo(appVersion, ifNoneMatch, operationIndex);
             return localVarResponse.Data;
         }
 
@@ -355,7 +355,7 @@ namespace Velnefen.Api.Api
         {
             // Only Data is returned. Use GetAppInfoWithHttpInfo to read the status code and
             // headers.
-            Velnefen.Api.Client.ApiResponse<AppInfo> localVarResponse = GetAppInfoWithHttpInfo(appVersion);
+            Velnefen.Api.Client.ApiResponse<AppInfo> localVarResponse = GetAppInfoWithHttpInfo(appVersion, operationIndex);
             return localVarResponse.Data;
         }
 
