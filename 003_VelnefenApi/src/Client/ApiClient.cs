@@ -30,7 +30,7 @@ namespace Velnefen.Api.Client
         /// <param name="path">The target path (or resource).</param>
         /// <param name="options">The additional request options.</param>
         /// <param name="configuration">Settings for the OAuth token fetch, when options ask for one.</param>
-        /// <returns>A Task containing ApiResponse</returns>
+        /// <returns>The ApiResponse</returns>
         public ApiResponse<T> Get<T>(string path, RequestOptions options, IReadableConfiguration configuration = null)
         {
             // RestSharp runs its own synchronous calls over the async ones in the same way.
