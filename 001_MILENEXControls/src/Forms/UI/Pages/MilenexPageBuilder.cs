@@ -1,5 +1,4 @@
 using MILENEX.Controls.Forms.UI.Controls;
-using MILENEX.Controls.Forms.UI.Pages.StateViews;
 using Xamarin.Forms;
 
 namespace MILENEX.Controls.Forms.UI.Pages

@@ -10,7 +10,7 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
     /// Lays out the confirm buttons in two equal columns and completes ShowAsync with the choice
     /// made.
     /// </summary>
-    internal sealed class ConfirmControlBuilder : LayoutBuilder
+    internal sealed class ConfirmControlBuilder : ControlBuilder
     {
         private readonly MilenexProgressConfirmControl _milenexProgressConfirmControl;
 

@@ -9,7 +9,7 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
     /// <summary>
     /// Builds the action button and turns its click into the result of ShowAsync.
     /// </summary>
-    internal sealed class MilenexProgressActionControlBuilder : LayoutBuilder
+    internal sealed class MilenexProgressActionControlBuilder : ControlBuilder
     {
         private readonly Button _actionButton = new Button
         {

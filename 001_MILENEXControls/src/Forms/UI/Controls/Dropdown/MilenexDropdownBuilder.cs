@@ -2,14 +2,14 @@ using System;
 using System.Linq;
 using MILENEX.Controls.Forms.UI.Builders;
 using MILENEX.Controls.Services.HapticFeedback;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 
 namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
 {
-    internal sealed class MilenexDropdownBuilder : LayoutBuilder
+    internal sealed class MilenexDropdownBuilder : ControlBuilder
     {
         private readonly MilenexDropdown _milenexDropdown;
         private Frame _contentFrame;

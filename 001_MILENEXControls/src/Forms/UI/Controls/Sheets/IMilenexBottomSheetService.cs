@@ -15,7 +15,10 @@ namespace MILENEX.Controls.Forms.UI.Controls.Sheets
 
         event EventHandler<BottomSheetEventArgs> OnDidAttemptToDismiss;
 
-        BottomSheet Current { get; }
+        /// <summary>
+        /// Current has a public setter, so callers can replace the tracked sheet outside ShowAsync.
+        /// </summary>
+        BottomSheet Current { get; set; }
 
         /// <summary>
         /// Completes with the value the sheet supplies as its result.

@@ -1,5 +1,4 @@
 using System;
-using MILENEX.Controls.Forms.UI.Helpers;
 using MILENEX.Controls.Services.HapticFeedback;
 using Xamarin.Essentials;
 using Xamarin.Forms;

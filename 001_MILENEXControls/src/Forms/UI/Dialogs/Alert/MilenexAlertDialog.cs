@@ -6,7 +6,6 @@ using MILENEX.Controls.Forms.UI.Builders;
 using MILENEX.Controls.Forms.UI.Controls;
 using MILENEX.Controls.Forms.UI.Controls.Labels;
 using MILENEX.Controls.Forms.UI.Dialogs.Configs;
-using MILENEX.Controls.Forms.UI.Helpers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -36,12 +36,12 @@ namespace MILENEX.Controls.Forms.UI.Effects.Lifecycle
         {
             // The event name passed here must match the event's name for the weak manager to find
             // the handlers.
-            _eventManager.RaiseEvent(element, EventArgs.Empty, nameof(Loaded));
+            _eventManager.HandleEvent(element, EventArgs.Empty, nameof(Loaded));
         }
 
         internal void RaiseUnloadedEvent(Element element)
         {
-            _eventManager.RaiseEvent(element, EventArgs.Empty, nameof(Unloaded));
+            _eventManager.HandleEvent(element, EventArgs.Empty, nameof(Unloaded));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using MILENEX.Controls.Forms.Services;
 using MILENEX.Controls.Forms.UI.Behaviors;
 using MILENEX.Controls.Forms.UI.Effects;
 using MILENEX.Controls.Services.Uwp;

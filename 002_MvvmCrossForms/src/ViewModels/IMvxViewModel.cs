@@ -1,0 +1,9 @@
+namespace MvvmCross.ViewModels
+{
+    /// <summary>
+    /// A view model that an MvvmCross view binds to.
+    /// </summary>
+    public interface IMvxViewModel
+    {
+    }
+}

@@ -1,0 +1,85 @@
+// Stand-in for Xamarin.Essentials' DeviceInfo, DevicePlatform and DeviceIdiom (the served package's
+// netstandard build has no device behind it). It answers as an Android phone.
+namespace Xamarin.Essentials
+{
+    /// <summary>
+    /// The device the app runs on: an Android phone.
+    /// </summary>
+    public static class DeviceInfo
+    {
+        public static DevicePlatform Platform => DevicePlatform.Android;
+
+        public static DeviceIdiom Idiom { get; private set; } = DeviceIdiom.Phone;
+
+        public static string Manufacturer => "Google";
+
+        public static string Model => "Pixel 5";
+
+        public static string Name => "Pixel 5";
+
+        public static string VersionString => "13";
+
+        /// <summary>
+        /// Test hook: makes the device answer as another idiom, e.g. a tablet.
+        /// </summary>
+        public static void SetIdiom(DeviceIdiom idiom) => Idiom = idiom;
+    }
+
+    /// <summary>
+    /// A device platform, compared by name.
+    /// </summary>
+    public readonly struct DevicePlatform : System.IEquatable<DevicePlatform>
+    {
+        private readonly string _name;
+
+        private DevicePlatform(string name) => _name = name;
+
+        public static DevicePlatform Android { get; } = new DevicePlatform(nameof(Android));
+
+        public static DevicePlatform iOS { get; } = new DevicePlatform(nameof(iOS));
+
+        public static DevicePlatform UWP { get; } = new DevicePlatform(nameof(UWP));
+
+        public static DevicePlatform Unknown { get; } = new DevicePlatform(nameof(Unknown));
+
+        public static bool operator ==(DevicePlatform left, DevicePlatform right) => left.Equals(right);
+
+        public static bool operator !=(DevicePlatform left, DevicePlatform right) => !left.Equals(right);
+
+        public bool Equals(DevicePlatform other) => string.Equals(_name, other._name);
+
+        public override bool Equals(object obj) => obj is DevicePlatform other && Equals(other);
+
+        public override int GetHashCode() => _name?.GetHashCode() ?? 0;
+
+        public override string ToString() => _name ?? string.Empty;
+    }
+
+    /// <summary>
+    /// A device idiom, compared by name.
+    /// </summary>
+    public readonly struct DeviceIdiom : System.IEquatable<DeviceIdiom>
+    {
+        private readonly string _name;
+
+        private DeviceIdiom(string name) => _name = name;
+
+        public static DeviceIdiom Phone { get; } = new DeviceIdiom(nameof(Phone));
+
+        public static DeviceIdiom Tablet { get; } = new DeviceIdiom(nameof(Tablet));
+
+        public static DeviceIdiom Desktop { get; } = new DeviceIdiom(nameof(Desktop));
+
+        public static bool operator ==(DeviceIdiom left, DeviceIdiom right) => left.Equals(right);
+
+        public static bool operator !=(DeviceIdiom left, DeviceIdiom right) => !left.Equals(right);
+
+        public bool Equals(DeviceIdiom other) => string.Equals(_name, other._name);
+
+        public override bool Equals(object obj) => obj is DeviceIdiom other && Equals(other);
+
+        public override int GetHashCode() => _name?.GetHashCode() ?? 0;
+
+        public override string ToString() => _name ?? string.Empty;
+    }
+}
