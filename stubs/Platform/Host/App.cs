@@ -1,0 +1,128 @@
+// Stand-in for Android.App (Mono.Android): Activity and Dialog. A dialog "shows" by joining its
+// activity's ShowingDialogs, which is how a test finds it; nothing is drawn.
+using System.Collections.Generic;
+using Android.Content;
+using Android.Views;
+
+namespace Android.App
+{
+    /// <summary>
+    /// An activity with its window.
+    /// </summary>
+    public class Activity : ContextWrapper
+    {
+        private readonly List<Dialog> _showingDialogs = new List<Dialog>();
+
+        public Activity() : base(null)
+        {
+            Window = new Window(this);
+        }
+
+        public Window Window { get; }
+
+        /// <summary>
+        /// Stand-in record of the dialogs now shown over this activity, oldest first.
+        /// </summary>
+        public IReadOnlyList<Dialog> ShowingDialogs => _showingDialogs;
+
+        internal void OnDialogShown(Dialog dialog) => _showingDialogs.Add(dialog);
+
+        internal void OnDialogDismissed(Dialog dialog) => _showingDialogs.Remove(dialog);
+    }
+
+    /// <summary>
+    /// A dialog window over an activity.
+    /// </summary>
+    public class Dialog : Java.Lang.Object, IDialogInterface
+    {
+        private IDialogInterfaceOnCancelListener _cancelListener;
+
+        public Dialog(Context context)
+        {
+            Context = context;
+            Window = new Window(context);
+        }
+
+        public Context Context { get; }
+
+        public Window Window { get; }
+
+        public bool IsShowing { get; private set; }
+
+        /// <summary>
+        /// Whether back presses and outside touches cancel the dialog.
+        /// </summary>
+        public bool IsCancelable { get; private set; } = true;
+
+        public virtual void SetCancelable(bool flag) => IsCancelable = flag;
+
+        public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => _cancelListener = listener;
+
+        public virtual void SetContentView(View view)
+        {
+            var decorView = (ViewGroup)Window.DecorView;
+            decorView.RemoveAllViews();
+            decorView.AddView(view);
+        }
+
+        public virtual void Show()
+        {
+            if (IsShowing)
+            {
+                return;
+            }
+
+            IsShowing = true;
+            Window.LayoutDecorView();
+            FindActivity()?.OnDialogShown(this);
+        }
+
+        /// <summary>
+        /// Cancels the dialog, as a back press or an outside tap does: the cancel listener hears it,
+        /// then the dialog is dismissed.
+        /// </summary>
+        public virtual void Cancel()
+        {
+            _cancelListener?.OnCancel(this);
+            Dismiss();
+        }
+
+        public virtual void Dismiss()
+        {
+            if (!IsShowing)
+            {
+                return;
+            }
+
+            IsShowing = false;
+            FindActivity()?.OnDialogDismissed(this);
+        }
+
+        /// <summary>
+        /// A back press: cancels the dialog when it is cancelable.
+        /// </summary>
+        public virtual void OnBackPressed()
+        {
+            if (IsCancelable)
+            {
+                Cancel();
+            }
+        }
+
+        /// <summary>
+        /// Hands a touch to the window's views.
+        /// </summary>
+        public virtual bool DispatchTouchEvent(MotionEvent ev) => Window.DecorView.DispatchTouchEvent(ev);
+
+        private Activity FindActivity()
+        {
+            var context = Context;
+            while (context is ContextWrapper wrapper && !(context is Activity))
+            {
+                context = wrapper.BaseContext;
+            }
+
+            return context as Activity;
+        }
+    }
+}
