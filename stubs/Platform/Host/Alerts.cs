@@ -34,6 +34,14 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
+        internal static void Clear()
+        {
+            lock (PendingAlerts)
+            {
+                PendingAlerts.Clear();
+            }
+        }
+
         internal static void Remove(HostAlert alert)
         {
             lock (PendingAlerts)

@@ -1,7 +1,10 @@
 // Stand-in for Xamarin.Forms' Android platform start (Xamarin.Forms.Forms in
 // Xamarin.Forms.Platform.Android): Forms.Init sets the platform services, the device info and the
 // system resources, registers the exported renderers and effects, and takes the alert and prompt
-// requests (see HostAlerts). Animations finish at once, as on a device with animations off.
+// requests (see HostAlerts). As an app's activity does on LoadApplication, it shows the main page of
+// each new Application (the one that asks for the system resources) on the last Init's activity:
+// rendered and laid out at the screen's size, so the page is platform-enabled and its alerts are
+// sent. Animations finish at once, as on a device with animations off.
 using System;
 using System.IO;
 using System.Net.Http;
@@ -13,6 +16,7 @@ using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
 using Android.Util;
+using Android.Views;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 
@@ -42,15 +46,51 @@ namespace Xamarin.Forms
             Device.Info = new AndroidDeviceInfo(metrics);
             Device.SetIdiom(Math.Min(metrics.WidthPixels, metrics.HeightPixels) / metrics.Density >= 600 ? TargetIdiom.Tablet : TargetIdiom.Phone);
 
-            Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportEffectAttribute) });
+            Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
 
+            // The last activity's dialogs went with it.
+            HostAlerts.Clear();
             MessagingCenter.Unsubscribe<Page, AlertArguments>(AlertSubscriber, Page.AlertSignalName);
             MessagingCenter.Unsubscribe<Page, PromptArguments>(AlertSubscriber, Page.PromptSignalName);
             MessagingCenter.Subscribe<Page, AlertArguments>(AlertSubscriber, Page.AlertSignalName, (page, arguments) => HostAlerts.Add(new HostAlert(arguments)));
             MessagingCenter.Subscribe<Page, PromptArguments>(AlertSubscriber, Page.PromptSignalName, (page, arguments) => HostAlerts.Add(new HostAlert(arguments)));
 
             IsInitialized = true;
+        }
+
+        /// <summary>
+        /// Shows the application's main page now and whenever it changes.
+        /// </summary>
+        private static void LoadApplication(Application application)
+        {
+            IVisualElementRenderer shown = null;
+            void ShowMainPage()
+            {
+                var decorView = (ViewGroup)Context.GetActivity()?.Window.DecorView;
+                if (decorView == null)
+                {
+                    return;
+                }
+
+                shown?.Dispose();
+                decorView.RemoveAllViews();
+                shown = application.MainPage == null ? null : Platform.Android.Platform.CreateRendererWithContext(application.MainPage, Context);
+                if (shown != null)
+                {
+                    decorView.AddView(shown.View);
+                    application.MainPage.Layout(new Rectangle(0, 0, Context.FromPixels(decorView.Width), Context.FromPixels(decorView.Height)));
+                }
+            }
+
+            application.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage))
+                {
+                    ShowMainPage();
+                }
+            };
+            ShowMainPage();
         }
 
         private sealed class AndroidPlatformServices : IPlatformServices
@@ -253,7 +293,18 @@ namespace Xamarin.Forms
 
         private sealed class SystemResourcesProvider : ISystemResourcesProvider
         {
-            public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+            /// <summary>
+            /// Asked for by each new Application, which is then shown.
+            /// </summary>
+            public IResourceDictionary GetSystemResources()
+            {
+                if (Application.Current != null)
+                {
+                    LoadApplication(Application.Current);
+                }
+
+                return new ResourceDictionary();
+            }
         }
     }
 }
