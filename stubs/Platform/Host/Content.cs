@@ -1,5 +1,5 @@
 // Stand-in for Android's Context, resources, display metrics, Bundle and Build (Mono.Android).
-// The display is the one shared by every Context: a 1080 x 2400 px phone at density 2.75 unless a
+// The display is the one shared by every Context: a 1080 x 2340 px phone at density 2.75 unless a
 // test sets Resources.System.DisplayMetrics otherwise.
 using System.Collections.Generic;
 using Android.Content.Res;
@@ -114,7 +114,7 @@ namespace Android.Util
     {
         public int WidthPixels { get; set; } = 1080;
 
-        public int HeightPixels { get; set; } = 2400;
+        public int HeightPixels { get; set; } = 2340;
 
         public float Density { get; set; } = 2.75f;
     }

@@ -13,7 +13,7 @@ namespace Google.Android.Material.BottomSheet
         /// <summary>
         /// The id of the sheet view that wraps the content (R.id.design_bottom_sheet).
         /// </summary>
-        public const int DesignBottomSheetId = 0x7F0A00C7;
+        public const int DesignBottomSheetId = 0x7F0A00A0;
 
         private readonly FrameLayout _sheet;
 
