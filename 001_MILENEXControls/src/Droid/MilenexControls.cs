@@ -7,6 +7,10 @@ using System;
 using MILENEX.Controls.Forms.UI;
 using FFImageLoading.Forms.Platform;
 using Android.App;
+using MILENEX.Controls.Droid.Internals;
+using MILENEX.Controls.Forms.UI.Controls.Sheets;
+using MILENEX.Controls.Services.HapticFeedback;
+using Xamarin.Forms;
 
 namespace MILENEX.Controls.Droid
 {
@@ -51,6 +55,9 @@ namespace MILENEX.Controls.Droid
             AppCompatDelegate.CompatVectorFromResourcesEnabled = true;
 
             Popup.Init(context);
+
+            DependencyService.Register<IMilenexHapticFeedbackService, MilenexHapticFeedbackService>();
+            DependencyService.Register<IBottomSheetPlatformService, BottomSheetPlatformService>();
             
             CachedImageRenderer.Init(false);
             

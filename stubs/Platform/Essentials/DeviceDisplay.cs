@@ -1,32 +1,44 @@
 // Stand-in for Xamarin.Essentials' DeviceDisplay, DisplayInfo, DisplayOrientation and
 // DisplayInfoChangedEventArgs (the served package's netstandard build has no device behind it).
-// The main display is a phone screen in portrait.
+// The main display is the Android host stand-in's screen (Resources.System.DisplayMetrics).
 using System;
+using Android.Content.Res;
 
 namespace Xamarin.Essentials
 {
     /// <summary>
-    /// The device's main display.
+    /// The device's main display: its size in pixels and density; wider than high is landscape.
     /// </summary>
     public static class DeviceDisplay
     {
-        public static DisplayInfo MainDisplayInfo { get; private set; } = new DisplayInfo(1080, 2340, 2.75, DisplayOrientation.Portrait);
+        public static DisplayInfo MainDisplayInfo
+        {
+            get
+            {
+                var metrics = Resources.System.DisplayMetrics;
+                var orientation = metrics.WidthPixels > metrics.HeightPixels ? DisplayOrientation.Landscape : DisplayOrientation.Portrait;
+                return new DisplayInfo(metrics.WidthPixels, metrics.HeightPixels, metrics.Density, orientation);
+            }
+        }
 
         public static event EventHandler<DisplayInfoChangedEventArgs> MainDisplayInfoChanged;
 
         /// <summary>
-        /// Test hook: the display changes (a rotation, another screen); raises MainDisplayInfoChanged
-        /// when the new info differs.
+        /// Test hook: the display changes (the device turns, or is another one; at 600 dp or more on
+        /// its shorter side it is a tablet). Raises MainDisplayInfoChanged when the info differs.
         /// </summary>
-        public static void SetMainDisplayInfo(DisplayInfo displayInfo)
+        public static void SetMainDisplayInfo(int widthPixels, int heightPixels, float density)
         {
-            if (displayInfo.Equals(MainDisplayInfo))
-            {
-                return;
-            }
+            var before = MainDisplayInfo;
+            var metrics = Resources.System.DisplayMetrics;
+            metrics.WidthPixels = widthPixels;
+            metrics.HeightPixels = heightPixels;
+            metrics.Density = density;
 
-            MainDisplayInfo = displayInfo;
-            MainDisplayInfoChanged?.Invoke(null, new DisplayInfoChangedEventArgs(displayInfo));
+            if (!MainDisplayInfo.Equals(before))
+            {
+                MainDisplayInfoChanged?.Invoke(null, new DisplayInfoChangedEventArgs(MainDisplayInfo));
+            }
         }
     }
 

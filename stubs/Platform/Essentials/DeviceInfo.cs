@@ -1,15 +1,24 @@
 // Stand-in for Xamarin.Essentials' DeviceInfo, DevicePlatform and DeviceIdiom (the served package's
-// netstandard build has no device behind it). It answers as an Android phone.
+// netstandard build has no device behind it). It answers as an Android phone, or a tablet when the
+// main display is one.
 namespace Xamarin.Essentials
 {
     /// <summary>
-    /// The device the app runs on: an Android phone.
+    /// The device the app runs on: an Android phone, or a tablet when the display's shorter side is
+    /// 600 dp or more (as Android tells them apart).
     /// </summary>
     public static class DeviceInfo
     {
         public static DevicePlatform Platform => DevicePlatform.Android;
 
-        public static DeviceIdiom Idiom { get; private set; } = DeviceIdiom.Phone;
+        public static DeviceIdiom Idiom
+        {
+            get
+            {
+                var display = DeviceDisplay.MainDisplayInfo;
+                return System.Math.Min(display.Width, display.Height) / display.Density >= 600 ? DeviceIdiom.Tablet : DeviceIdiom.Phone;
+            }
+        }
 
         public static string Manufacturer => "Google";
 
@@ -17,12 +26,7 @@ namespace Xamarin.Essentials
 
         public static string Name => "Pixel 5";
 
-        public static string VersionString => "13";
-
-        /// <summary>
-        /// Test hook: makes the device answer as another idiom, e.g. a tablet.
-        /// </summary>
-        public static void SetIdiom(DeviceIdiom idiom) => Idiom = idiom;
+        public static string VersionString => "11";
     }
 
     /// <summary>
