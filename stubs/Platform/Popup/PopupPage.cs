@@ -2,6 +2,7 @@
 // A page shown above the app through PopupNavigation; there is no native overlay, so the host's
 // background tap is reported through SendBackgroundClick.
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Services;
@@ -42,13 +43,14 @@ namespace Rg.Plugins.Popup.Pages
 
         /// <summary>
         /// The host reports a tap on the page's background: raises BackgroundClicked, then removes
-        /// the page from the popup stack when CloseWhenBackgroundIsClicked.
+        /// the page from the popup stack when CloseWhenBackgroundIsClicked and it is still there.
         /// </summary>
         public async Task SendBackgroundClick()
         {
             BackgroundClicked?.Invoke(this, EventArgs.Empty);
 
-            if (CloseWhenBackgroundIsClicked)
+            // A handler of BackgroundClicked may have closed the page already.
+            if (CloseWhenBackgroundIsClicked && PopupNavigation.Instance.PopupStack.Contains(this))
             {
                 await PopupNavigation.Instance.RemovePageAsync(this);
             }
