@@ -88,6 +88,7 @@ namespace MILENEX.Controls.Droid.Internals
                 _bottomSheetDialog.Behavior.Hideable = _bottomSheet.CanClose; 
                 _bottomSheetDialog.Behavior.FitToContents = true;
                 _bottomSheetDialog.Show();
+                OnSheetOpened?.Invoke(this, new BottomSheetEventArgs(_bottomSheet));
             }
             catch (Exception exception)
             {

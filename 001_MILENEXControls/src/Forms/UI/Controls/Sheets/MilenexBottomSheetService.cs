@@ -58,12 +58,13 @@ namespace MILENEX.Controls.Forms.UI.Controls.Sheets
         /// <summary>
         /// Detaching here pairs with the subscriptions made in both ShowAsync overloads.
         /// </summary>
-        private void OnBottomSheetDismissed(object sender, System.EventArgs e)
+        private void OnBottomSheetDismissed(object sender, BottomSheetEventArgs e)
         {
             _bottomSheetPlatformService.OnSheetDismissed -= OnBottomSheetDismissed;
             _bottomSheetPlatformService.OnSheetDidAttemptToDismiss -= OnBottomSheetDidAttemptToDismiss;
             _bottomSheetPlatformService.OnSheetOpened -= OnBottomSheetOpened;
             Current = null;
+            OnDismissed?.Invoke(this, e);
         }
 
         public Task ShowAsync(BottomSheet sheet)
