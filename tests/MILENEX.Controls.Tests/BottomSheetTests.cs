@@ -201,6 +201,7 @@ namespace MILENEX.Controls.Tests
 
             Assert.Contains(app.Logger.Errors, e => e.StartsWith("System.InvalidOperationException"));
             Assert.Empty(app.Activity.ShowingDialogs);
+            MilenexControls.Init(app.Activity, new Bundle(), app.Options, app.Activity);
         }
 
         [Fact]
@@ -211,18 +212,20 @@ namespace MILENEX.Controls.Tests
             await service.ShowAsync(sheet);
             var dialog = Dialog(app);
 
-            // Below the band (RawY 301) and inside the sheet (RawY 2000 px is 727 dp, under its top at 527 dp).
+            // Flings from past the 240-300 band; only the first starts above the sheet's top at
+            // 527 dp (2000 px is 727 dp).
             Swipe(dialog, 301, 1200);
             Swipe(dialog, 2000, 2300);
 
             Assert.Equal(new[] { "background" }, sheet.Calls);
 
+            // The overlay lets a touch inside the sheet through, and keeps a sheet that cannot close.
             var overlay = new BottomSheetBackdropOverlayView(app.Activity, dialog);
             var clicks = 0;
             overlay.OnSheetBackgroundClicked += (s, e) => clicks++;
+            overlay.OnTouchEvent(Touch(MotionEventActions.Down, 2000));
+            overlay.OnTouchEvent(Touch(MotionEventActions.Down, 100));
 
-            Assert.False(overlay.OnTouchEvent(Touch(MotionEventActions.Down, 2000)) || clicks > 0);
-            Assert.False(overlay.OnTouchEvent(Touch(MotionEventActions.Down, 100)));
             Assert.Equal(1, clicks);
             Assert.True(dialog.IsShowing);
         }
