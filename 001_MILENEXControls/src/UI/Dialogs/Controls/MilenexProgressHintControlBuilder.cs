@@ -1,5 +1,6 @@
 using PanCardView;
 using PanCardView.Controls;
+using CarouselView = PanCardView.CarouselView;
 using MILENEX.Controls.Forms.UI;
 using MILENEX.Controls.Forms.UI.Builders;
 using Xamarin.Forms;

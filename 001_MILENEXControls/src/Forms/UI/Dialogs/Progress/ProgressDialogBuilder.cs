@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using MILENEX.Controls.Forms.Graphics.Progress;
 using MILENEX.Controls.Forms.UI.Builders;
 using MILENEX.Controls.Forms.UI.Dialogs.Progress.States;
 using Rg.Plugins.Popup.Services;
