@@ -21,8 +21,12 @@ namespace MILENEX.Controls.UI.Dialogs.Progress
         private bool _isSeperatorVisible = true;
         private bool _isProgressBarVisible = true;
 
+        /// <summary>
+        /// A background tap closes only once closing is enabled or the work has finished.
+        /// </summary>
         private MilenexProgressDialog()
         {
+            CloseWhenBackgroundIsClicked = false;
             _milenexProgressDialogBuilder = new MilenexProgressDialogBuilder(this);
             Content = _milenexProgressDialogBuilder.Build();
         }
