@@ -6,10 +6,11 @@ using Rg.Plugins.Popup.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 
 namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
 {
-    internal sealed class MilenexDropdownBuilder : LayoutBuilder
+    internal sealed class MilenexDropdownBuilder : ControlBuilder
     {
         private readonly MilenexDropdown _milenexDropdown;
         private Frame _contentFrame;

@@ -8,7 +8,7 @@ namespace MILENEX.Controls.Forms.UI.Controls.TitleBar
     /// Builds a two-column grid: the icon, which acts as the back button, in an auto-width column,
     /// and the title in the rest.
     /// </summary>
-    internal sealed class MilenexTitleBarBuilder : LayoutBuilder
+    internal sealed class MilenexTitleBarBuilder : ControlBuilder
     {
         private readonly MilenexTitleBar _milenexTitleBar;
         private readonly Label _iconLabel = new Label

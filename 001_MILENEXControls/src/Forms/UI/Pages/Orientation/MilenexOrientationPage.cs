@@ -46,6 +46,16 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 
         private readonly IWindowsService _windowsService;
 
+        public MilenexOrientationPage()
+        {
+            _pageBuilder = new MilenexOrientationPageBuilder<T>(this);
+            _pageBuilder.OrientationChanged += BuilderOnOrientationChanged;
+            BindingContextChanged += OnBindingContextChangedCalled;
+
+            if (DeviceInfo.Platform == DevicePlatform.UWP)
+                _windowsService = DependencyService.Get<IWindowsService>();
+        }
+
         /// <summary>
         /// On UWP the window-size handler is attached on every appearance and detached in
         /// OnDisappearing; keep the two paired or the page keeps rebuilding while hidden.
@@ -247,6 +257,8 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 
         private void BuilderOnOrientationChanged(object sender, DisplayOrientation orientation)
         {
+            Orientation = orientation;
+
             // Do nothing if phone orientation has not changed
             if (CurrentLayoutOrientation == Orientation)
             {

@@ -1,5 +1,4 @@
 using System;
-using MILENEX.Controls.Forms.Services;
 using MILENEX.Controls.Forms.UI.Behaviors;
 using MILENEX.Controls.Forms.UI.Effects;
 using MILENEX.Controls.Services.Uwp;
@@ -454,14 +453,14 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
                 // As ScrollY moves over 5..HeaderHeight, the header HeightRequest moves from
                 // HeaderHeight to 110. The value of HeaderHeight is passed both as the end of the
                 // scroll range and as the starting height.
-                var milenexHeaderProgress = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.HeightRequestProperty, nameof(MilenexScrollViewScrollBehavior.ScrollY), _scrollViewScrollBehavior,
+                var milenexHeaderProgress = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.HeightRequestProperty, nameof(ScrollViewScrollBehavior.ScrollY), _scrollViewScrollBehavior,
                     5, _milenexOrientationPage.HeaderHeight, _milenexOrientationPage.HeaderHeight, 110);
 
                 _milenexOrientationPage.Header.Behaviors.Add(milenexHeaderProgress);
 
                 // The target fades from opacity 1 at ScrollY 0 to 0 at ScrollY 180. A
                 // CollectionView source gets no fade.
-                var milenexContentOpacity = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.OpacityProperty, nameof(MilenexScrollViewScrollBehavior.ScrollY),
+                var milenexContentOpacity = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.OpacityProperty, nameof(ScrollViewScrollBehavior.ScrollY),
                     _scrollViewScrollBehavior, 0, 180, 1, 0);
 
                 _milenexOrientationPage.ScrollAnimationTarget?.Behaviors.Add(milenexContentOpacity);
@@ -473,7 +472,7 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
                 _milenexCollectionViewScrollBehavior = new MilenexCollectionViewScrollBehavior();
                 collectionView.Behaviors.Add(_milenexCollectionViewScrollBehavior);
 
-                var milenexAnimationProgress = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.HeightRequestProperty, nameof(MilenexScrollViewScrollBehavior.ScrollY), _milenexCollectionViewScrollBehavior,
+                var milenexAnimationProgress = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.HeightRequestProperty, nameof(ScrollViewScrollBehavior.ScrollY), _milenexCollectionViewScrollBehavior,
                     5, _milenexOrientationPage.HeaderHeight, _milenexOrientationPage.HeaderHeight, 110);
 
                 _milenexOrientationPage.Header.Behaviors.Add(milenexAnimationProgress);
