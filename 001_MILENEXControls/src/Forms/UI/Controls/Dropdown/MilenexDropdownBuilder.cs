@@ -18,6 +18,7 @@ namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
         private readonly Label _iconLabel;
         private readonly Label _selectedValueLabel;
         private readonly CollectionView _itemsCollectionView;
+        private bool _isApplyingSelection;
 
         public MilenexDropdownBuilder(MilenexDropdown milenexDropdown)
         {
@@ -318,7 +319,7 @@ namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
 
         private void SetSelectedItem(MilenexDropdownItem milenexDropdownItem)
         {
-            if (_milenexDropdown.ItemSource is null)
+            if (_milenexDropdown.ItemSource is null || _isApplyingSelection)
             {
                 return;
             }
@@ -343,8 +344,10 @@ namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
                     _milenexDropdown.IsExpanded = false;
                     // The stored item is the instance from ItemSource, not the argument, so the
                     // matching uses that list's objects. Setting it re-enters the SelectedItem
-                    // case of the property handler.
+                    // case of the property handler, which skips this selection while it is applied.
+                    _isApplyingSelection = true;
                     _milenexDropdown.SelectedItem = _milenexDropdown.ItemSource.ElementAt(selectedIndex);
+                    _isApplyingSelection = false;
                     _milenexDropdown.SelectedIndex = selectedIndex;
 
                     foreach (var item in _milenexDropdown.ItemSource)

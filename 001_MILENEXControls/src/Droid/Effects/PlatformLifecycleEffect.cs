@@ -1,0 +1,27 @@
+using System.Linq;
+using MILENEX.Controls.Forms.UI.Effects.Lifecycle;
+using Xamarin.Forms.Platform.Android;
+
+namespace MILENEX.Controls.Droid.Effects
+{
+    /// <summary>
+    /// Android side of <see cref="LifecycleEffect"/>: raises Loaded when the element's native view
+    /// is attached and Unloaded when it is detached.
+    /// </summary>
+    public class PlatformLifecycleEffect : PlatformEffect
+    {
+        private LifecycleEffect _lifecycleEffect;
+
+        protected override void OnAttached()
+        {
+            _lifecycleEffect = Element.Effects.OfType<LifecycleEffect>().FirstOrDefault();
+            _lifecycleEffect?.RaiseLoadedEvent(Element);
+        }
+
+        protected override void OnDetached()
+        {
+            _lifecycleEffect?.RaiseUnloadedEvent(Element);
+            _lifecycleEffect = null;
+        }
+    }
+}
