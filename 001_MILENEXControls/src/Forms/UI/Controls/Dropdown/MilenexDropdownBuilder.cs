@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using MILENEX.Controls.Forms.UI.Builders;
 using MILENEX.Controls.Services.HapticFeedback;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
