@@ -4,10 +4,17 @@ using Xamarin.Forms;
 namespace MvvmCross.Forms.Views
 {
     /// <summary>
+    /// The base of every MvvmCross content page, whatever its view model; renderers register for it.
+    /// </summary>
+    public class MvxContentPage : ContentPage
+    {
+    }
+
+    /// <summary>
     /// A content page bound to a view model of type <typeparamref name="TViewModel"/>; the view
     /// model is the page's binding context.
     /// </summary>
-    public class MvxContentPage<TViewModel> : ContentPage where TViewModel : class, IMvxViewModel
+    public class MvxContentPage<TViewModel> : MvxContentPage where TViewModel : class, IMvxViewModel
     {
         public TViewModel ViewModel
         {
