@@ -1,6 +1,10 @@
 using System.Linq;
 using MILENEX.Controls.Forms.UI.Effects.Lifecycle;
+using MILENEX.Controls.Droid.Effects;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+
+[assembly: ExportEffect(typeof(PlatformLifecycleEffect), nameof(LifecycleEffect))]
 
 namespace MILENEX.Controls.Droid.Effects
 {

@@ -7,6 +7,11 @@ using MILENEX.Controls.Forms.UI.Effects;
 using AndroidUtils = Xamarin.Forms.Platform.Android.ContextExtensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using MILENEX.Controls.Droid.Effects;
+using MILENEX.Controls.Internals;
+
+[assembly: ResolutionGroupName(EffectIds.ResolutionGroupName)]
+[assembly: ExportEffect(typeof(PlatformShadowEffect), nameof(ShadowEffect))]
 
 namespace MILENEX.Controls.Droid.Effects
 {

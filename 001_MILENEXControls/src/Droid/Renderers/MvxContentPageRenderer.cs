@@ -1,4 +1,9 @@
+using MILENEX.Controls.Droid.Renderers;
+using MvvmCross.Forms.Views;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+
+[assembly: ExportRenderer(typeof(MvxContentPage), typeof(MvxContentPageRenderer))]
 
 namespace MILENEX.Controls.Droid.Renderers
 {
