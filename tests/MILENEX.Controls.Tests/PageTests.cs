@@ -155,6 +155,23 @@ namespace MILENEX.Controls.Tests
             Assert.Equal(220, page.Head.HeightRequest);
         }
 
+        // With ScrollAnimationEnabled a portrait build animates the header; landscape stops that.
+        [Fact]
+        public void OrientationPage_LandscapeRebuildClearsScrollAnimation()
+        {
+            DeviceDisplay.SetMainDisplayInfo(1600, 2560, 2);
+            var page = new Page { ScrollAnimationEnabled = true };
+            Start(page);
+            page.BindingContext = new ViewModel();
+            page.Scroll.SetScrolledPosition(0, 300);
+            Assert.Equal(110, page.Head.HeightRequest);
+
+            DeviceDisplay.SetMainDisplayInfo(2560, 1600, 2);
+            Assert.Equal(220, page.Head.HeightRequest);
+            page.Scroll.SetScrolledPosition(0, 100);
+            Assert.Equal(220, page.Head.HeightRequest);
+        }
+
         // A CollectionView source shrinks the header from its vertical offset.
         [Fact]
         public void OrientationPage_CollectionViewSourceShrinksHeader()
