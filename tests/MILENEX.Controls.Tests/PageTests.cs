@@ -7,6 +7,7 @@ using MILENEX.Controls.Droid.Renderers;
 using MILENEX.Controls.Forms.UI.Controls;
 using MILENEX.Controls.Forms.UI.Controls.Cards;
 using MILENEX.Controls.Forms.UI.Controls.Dropdown;
+using MILENEX.Controls.Forms.UI.Controls.Loading;
 using MILENEX.Controls.Forms.UI.Controls.Lottie;
 using MILENEX.Controls.Forms.UI.Controls.TitleBar;
 using MILENEX.Controls.Forms.UI.Converters;
@@ -319,6 +320,22 @@ namespace MILENEX.Controls.Tests
             var animation = Tree(container).OfType<global::Lottie.Forms.AnimationView>().Single();
 
             Assert.Equal(("done.json", true, true), (animation.Animation, animation.Loop, animation.IsPlaying));
+        }
+
+        // Job 8: the endless ring turns and shows while IsLoading (one turn with animations off).
+        [Fact]
+        public void EndlessRing_SpinsWhileLoading()
+        {
+            AppStart.Start();
+            var ring = new MilenexEndlessRingAnimation();
+            var arc = Tree(ring).OfType<Xamarin.Forms.Shapes.Path>().Single();
+            Assert.False(ring.Content.IsVisible);
+
+            ring.IsLoading = true;
+            Assert.True(ring.Content.IsVisible);
+            Assert.Equal(360, arc.Rotation);
+            ring.IsLoading = false;
+            Assert.False(ring.Content.IsVisible);
         }
 
         // Job 8: the parallax value from a scroll position.
