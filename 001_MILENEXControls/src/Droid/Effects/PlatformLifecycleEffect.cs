@@ -9,8 +9,9 @@ using Xamarin.Forms.Platform.Android;
 namespace MILENEX.Controls.Droid.Effects
 {
     /// <summary>
-    /// Android side of <see cref="LifecycleEffect"/>: raises Loaded when the element's native view
-    /// is attached and Unloaded when it is detached.
+    /// Android side of <see cref="LifecycleEffect"/>: raises Loaded when the element's renderer
+    /// attaches the effect (the element is shown) and Unloaded when it detaches it (the element is
+    /// removed).
     /// </summary>
     public class PlatformLifecycleEffect : PlatformEffect
     {
