@@ -95,27 +95,29 @@ namespace MILENEX.Controls.Tests
         }
 
         [Fact]
-        public void ShowAsyncOfT_ReturnsTheSheetsValue_OrDefaultWhenCancelled()
+        public async Task ShowAsyncOfT_ReturnsTheSheetsValue_OrDefaultWhenCancelled()
         {
             var (app, service) = Start();
             var shown = service.ShowAsync(new ChoiceSheet());
 
             ((ChoiceSheet)service.Current).Button.SendClicked();
 
-            Assert.Equal("chosen", shown.IsCompleted ? shown.Result : "pending");
+            Assert.Equal("chosen", await shown);
             Assert.Empty(app.Activity.ShowingDialogs);
 
-            var cancelled = new MilenexBottomSheetService().ShowAsync(new ChoiceSheet());
+            var cancelled = service.ShowAsync(new ChoiceSheet());
             Dialog(app).Cancel();
 
-            Assert.True(cancelled.IsCompleted);
-            Assert.Null(cancelled.Result);
+            Assert.Null(await cancelled);
         }
 
         [Fact]
         public async Task CloseAndCloseSheet_DismissTheDialog_AndTheSheetIsDestroyed()
         {
             var (app, service) = Start();
+            var events = new List<string>();
+            service.OnOpened += (s, e) => events.Add("opened");
+            service.OnDismissed += (s, e) => events.Add("dismissed");
             var sheet = new TestSheet();
             await service.ShowAsync(sheet);
 
@@ -124,13 +126,16 @@ namespace MILENEX.Controls.Tests
             Assert.Empty(app.Activity.ShowingDialogs);
             Assert.Null(service.Current);
             Assert.Equal(new[] { "destroyed" }, sheet.Calls);
+            Assert.Null(sheet.CloseSheet);
 
             var second = new TestSheet();
-            await new MilenexBottomSheetService().ShowAsync(second);
+            await service.ShowAsync(second);
             second.CloseSheet();
 
             Assert.Empty(app.Activity.ShowingDialogs);
+            Assert.Null(service.Current);
             Assert.Equal(new[] { "destroyed" }, second.Calls);
+            Assert.Equal(new[] { "opened", "dismissed", "opened", "dismissed" }, events);
         }
 
         [Fact]

@@ -29,8 +29,7 @@ namespace MILENEX.Controls.Droid.Internals
         public void Show(BottomSheet bottomSheet)
         {
             _bottomSheet = bottomSheet;
-            // These handlers stay attached until the dialog is cancelled, because
-            // UnsubscribeEvents runs only from the cancel path.
+            // These handlers stay attached until the dialog is dismissed, by a cancel or by Close.
             _bottomSheet.PropertyChanged += BottomSheetOnPropertyChanged;
             _bottomSheet.CloseSheet += Close;
             
@@ -97,12 +96,15 @@ namespace MILENEX.Controls.Droid.Internals
         }
 
         /// <summary>
-        /// Runs on every Dismiss of the dialog, including the one made by Close.
+        /// Runs on every Dismiss of the dialog, including the one made by Close, which the cancel
+        /// listener does not hear: the dismissal is reported and the handlers detached here too.
         /// </summary>
         private void OnBottomSheetDestroyed(object sender, EventArgs e)
         {
             OnSheetDestroyed?.Invoke(this, new BottomSheetEventArgs(_bottomSheet));
             _bottomSheet?.OnSheetDestroyed();
+            OnSheetDismissed?.Invoke(this, new BottomSheetEventArgs(_bottomSheet));
+            UnsubscribeEvents();
         }
 
         private void OnSheetBackgroundClicked(object sender, EventArgs e)
