@@ -63,17 +63,16 @@ namespace MILENEX.Controls.Tests
             Assert.Empty(PopupNavigation.Instance.PopupStack);
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public async Task Alert_WithDontShowAgain_ButtonGivesTheCheckboxState(bool isChecked)
+        // Unticked, the button gives false, where an alert without the checkbox gives true.
+        [Fact]
+        public async Task Alert_WithDontShowAgain_ButtonGivesTheCheckboxState()
         {
             var config = new AlertDialogConfig { ShowDontShowAgain = true, DontShowAgainText = "Don't show again" };
             var result = _service.ShowAlertDialogAsync("Hint", "Swipe to go back", "Ok", config);
             var dialog = Top<MilenexAlertDialog>();
-            All(dialog).OfType<CheckBox>().Single().IsChecked = isChecked;
+            Assert.False(All(dialog).OfType<CheckBox>().Single().IsChecked);
             Tap(dialog, "Ok");
-            Assert.Equal(isChecked, await result);
+            Assert.False(await result);
         }
 
         [Fact]

@@ -142,6 +142,7 @@ namespace MILENEX.Controls.Tests
         {
             var page = ShowPage();
             page.AddScrollAnimationBehavior();
+            Assert.Equal(1, page.Target.Opacity);
 
             page.Scroll.SetScrolledPosition(0, 90);
             Assert.Equal(220 - (85.0 / 215) * 110, page.Head.HeightRequest, 6);

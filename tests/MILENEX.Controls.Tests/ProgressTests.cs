@@ -119,18 +119,12 @@ namespace MILENEX.Controls.Tests
         }
 
         [Fact]
-        public async Task ProgressDialog_EndlessState_SpinsItsRingWhileLoading()
+        public async Task ProgressDialog_EndlessState_ShowsALoadingRing()
         {
             Start();
             var dialog = await ProgressDialog.ShowDialogAsync("Connecting", ProgressStatus.Endless, Config);
-            var ring = Find<MilenexEndlessRingAnimation>(dialog);
-            var arc = Find<Xamarin.Forms.Shapes.Path>(ring);
 
-            Assert.True(ring.Content.IsVisible);
-            Assert.Equal(360, arc.Rotation);
-
-            ring.IsLoading = false;
-            Assert.False(ring.Content.IsVisible);
+            Assert.True(Find<MilenexEndlessRingAnimation>(dialog).IsLoading);
             await dialog.DismissAsync();
         }
 

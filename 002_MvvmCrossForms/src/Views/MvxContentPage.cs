@@ -11,15 +11,10 @@ namespace MvvmCross.Forms.Views
     }
 
     /// <summary>
-    /// A content page bound to a view model of type <typeparamref name="TViewModel"/>; the view
-    /// model is the page's binding context.
+    /// A content page for a view model of type <typeparamref name="TViewModel"/>, which is the
+    /// page's binding context.
     /// </summary>
     public class MvxContentPage<TViewModel> : MvxContentPage where TViewModel : class, IMvxViewModel
     {
-        public TViewModel ViewModel
-        {
-            get => BindingContext as TViewModel;
-            set => BindingContext = value;
-        }
     }
 }

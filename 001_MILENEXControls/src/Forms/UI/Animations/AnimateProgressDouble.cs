@@ -10,22 +10,15 @@ namespace MILENEX.Controls.Forms.UI.Animations
     /// </summary>
     public class AnimateProgressDouble : Behavior<VisualElement>
     {
-        public static readonly BindableProperty ProgressProperty = BindableProperty.Create(nameof(Progress), typeof(double), typeof(AnimateProgressDouble), 0.0,
+        private static readonly BindableProperty ProgressProperty = BindableProperty.Create("Progress", typeof(double), typeof(AnimateProgressDouble), 0.0,
             propertyChanged: (bindable, _, _) => ((AnimateProgressDouble) bindable).Apply());
 
+        private BindableProperty _targetProperty;
+        private double _minimum;
+        private double _maximum;
+        private double _from;
+        private double _to;
         private VisualElement _element;
-
-        public BindableProperty TargetProperty { get; set; }
-        public double Minimum { get; set; }
-        public double Maximum { get; set; }
-        public double From { get; set; }
-        public double To { get; set; }
-
-        public double Progress
-        {
-            get => (double) GetValue(ProgressProperty);
-            set => SetValue(ProgressProperty, value);
-        }
 
         /// <summary>
         /// Creates a behavior that sets <paramref name="target"/> from the property named
@@ -34,7 +27,7 @@ namespace MILENEX.Controls.Forms.UI.Animations
         public static Behavior CreateAnimationProgress(BindableProperty target, string progressPropertyName, BindableObject source,
             double minimum, double maximum, double from, double to)
         {
-            var behavior = new AnimateProgressDouble { TargetProperty = target, Minimum = minimum, Maximum = maximum, From = from, To = to };
+            var behavior = new AnimateProgressDouble { _targetProperty = target, _minimum = minimum, _maximum = maximum, _from = from, _to = to };
             behavior.SetBinding(ProgressProperty, new Binding(progressPropertyName, source: source));
 
             return behavior;
@@ -44,6 +37,8 @@ namespace MILENEX.Controls.Forms.UI.Animations
         {
             base.OnAttachedTo(bindable);
             _element = bindable;
+            // The binding set the progress before there was an element to apply it to.
+            Apply();
         }
 
         protected override void OnDetachingFrom(VisualElement bindable)
@@ -58,8 +53,8 @@ namespace MILENEX.Controls.Forms.UI.Animations
             if (_element == null)
                 return;
 
-            var progress = (Math.Min(Math.Max(Progress, Minimum), Maximum) - Minimum) / (Maximum - Minimum);
-            _element.SetValue(TargetProperty, From + (To - From) * progress);
+            var progress = (Math.Min(Math.Max((double) GetValue(ProgressProperty), _minimum), _maximum) - _minimum) / (_maximum - _minimum);
+            _element.SetValue(_targetProperty, _from + (_to - _from) * progress);
         }
     }
 }
