@@ -72,10 +72,11 @@ namespace VelnefenServer
             // allow from the latest version on, caution from the minimum version, deny below it.
             app.MapGet("/app/info", (string appVersion) =>
             {
-                if (!Version.TryParse(appVersion, out var version))
+                var version = ReadVersion(appVersion);
+                if (version == null)
                     return Results.Json(new { code = "invalid_app_version", localized_message = "The app version cannot be read." }, statusCode: 400);
-                var status = version >= Version.Parse(settings["LatestVersion"]) ? "allow"
-                    : version >= Version.Parse(settings["MinimumVersion"]) ? "caution" : "deny";
+                var status = version >= ReadVersion(settings["LatestVersion"]) ? "allow"
+                    : version >= ReadVersion(settings["MinimumVersion"]) ? "caution" : "deny";
                 return Results.Json(new { status });
             });
 
@@ -93,6 +94,17 @@ namespace VelnefenServer
             });
 
             return app;
+        }
+
+        /// <summary>
+        /// Reads a version such as "2", "2.3" or "2.3.0" with its missing parts as 0, so that 2.3
+        /// equals 2.3.0; null when it cannot be read.
+        /// </summary>
+        private static Version ReadVersion(string text)
+        {
+            if (!Version.TryParse(text, out var v) && !Version.TryParse(text + ".0", out v))
+                return null;
+            return new Version(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
         }
     }
 }
