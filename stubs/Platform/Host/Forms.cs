@@ -27,12 +27,10 @@ namespace Xamarin.Forms
         // Held here because MessagingCenter keeps its subscribers weakly.
         private static readonly object AlertSubscriber = new object();
 
-        public static bool IsInitialized { get; private set; }
-
         /// <summary>
         /// The context given to the last Init.
         /// </summary>
-        public static Context Context { get; private set; }
+        private static Context Context { get; set; }
 
         /// <summary>
         /// Starts Xamarin.Forms on the activity. May be called again, as each activity start does.
@@ -55,19 +53,19 @@ namespace Xamarin.Forms
             MessagingCenter.Unsubscribe<Page, PromptArguments>(AlertSubscriber, Page.PromptSignalName);
             MessagingCenter.Subscribe<Page, AlertArguments>(AlertSubscriber, Page.AlertSignalName, (page, arguments) => HostAlerts.Add(new HostAlert(arguments)));
             MessagingCenter.Subscribe<Page, PromptArguments>(AlertSubscriber, Page.PromptSignalName, (page, arguments) => HostAlerts.Add(new HostAlert(arguments)));
-
-            IsInitialized = true;
         }
 
         /// <summary>
-        /// Shows the application's main page now and whenever it changes.
+        /// Shows the application's main page now and whenever it changes, on the activity of the
+        /// last Init.
         /// </summary>
         private static void LoadApplication(Application application)
         {
+            var activity = Context.GetActivity();
             IVisualElementRenderer shown = null;
             void ShowMainPage()
             {
-                var decorView = (ViewGroup)Context.GetActivity()?.Window.DecorView;
+                var decorView = (ViewGroup)activity?.Window.DecorView;
                 if (decorView == null)
                 {
                     return;
@@ -75,11 +73,11 @@ namespace Xamarin.Forms
 
                 shown?.Dispose();
                 decorView.RemoveAllViews();
-                shown = application.MainPage == null ? null : Platform.Android.Platform.CreateRendererWithContext(application.MainPage, Context);
+                shown = application.MainPage == null ? null : Platform.Android.Platform.CreateRendererWithContext(application.MainPage, activity);
                 if (shown != null)
                 {
                     decorView.AddView(shown.View);
-                    application.MainPage.Layout(new Rectangle(0, 0, Context.FromPixels(decorView.Width), Context.FromPixels(decorView.Height)));
+                    application.MainPage.Layout(new Rectangle(0, 0, activity.FromPixels(decorView.Width), activity.FromPixels(decorView.Height)));
                 }
             }
 
@@ -251,23 +249,18 @@ namespace Xamarin.Forms
 
         /// <summary>
         /// The animation ticker of a device with animations off: Xamarin.Forms finishes each animation
-        /// at once. Whoever inserts into it directly is still called every frame.
+        /// at once, so it has no frames to time.
         /// </summary>
         private sealed class AndroidTicker : Ticker
         {
-            private Timer _timer;
-
             public override bool SystemEnabled => false;
 
             protected override void EnableTimer()
             {
-                _timer = new Timer(_ => SendSignals(), null, 16, 16);
             }
 
             protected override void DisableTimer()
             {
-                _timer?.Dispose();
-                _timer = null;
             }
         }
 
