@@ -77,8 +77,6 @@ namespace Xamarin.Forms.Platform.Android
             Cancel = prompt.Cancel;
         }
 
-        public bool IsPrompt => _prompt != null;
-
         public string Title { get; }
 
         public string Message { get; }
@@ -93,21 +91,17 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>
         /// The buttons shown: Accept, when there is one, then Cancel.
         /// </summary>
-        public IReadOnlyList<string> Buttons => new[] { Accept, Cancel }.Where(b => b != null).ToList();
-
-        public string Placeholder => _prompt?.Placeholder;
+        private IReadOnlyList<string> Buttons => new[] { Accept, Cancel }.Where(b => b != null).ToList();
 
         /// <summary>
         /// The text a prompt's field starts with.
         /// </summary>
-        public string InitialValue => _prompt?.InitialValue;
+        private string InitialValue => _prompt?.InitialValue;
 
         /// <summary>
         /// The prompt field's length limit; negative for none.
         /// </summary>
         public int MaxLength => _prompt?.MaxLength ?? -1;
-
-        public Keyboard Keyboard => _prompt?.Keyboard;
 
         /// <summary>
         /// Taps a button. An alert gives true for Accept, false for Cancel; a prompt gives the text
@@ -136,21 +130,6 @@ namespace Xamarin.Forms.Platform.Android
 
             Close(() => _prompt.SetResult(accepted ? text : null));
         }
-
-        /// <summary>
-        /// The back button: an alert gives false, a prompt null.
-        /// </summary>
-        public void Dismiss() => Close(() =>
-        {
-            if (_prompt == null)
-            {
-                _alert.SetResult(false);
-            }
-            else
-            {
-                _prompt.SetResult(null);
-            }
-        });
 
         private void Close(Action setResult)
         {
