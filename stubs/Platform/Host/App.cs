@@ -9,11 +9,11 @@ namespace Android.App
     /// <summary>
     /// An activity with its window.
     /// </summary>
-    public class Activity : ContextWrapper
+    public class Activity : Context
     {
         private readonly List<Dialog> _showingDialogs = new List<Dialog>();
 
-        public Activity() : base(null)
+        public Activity()
         {
             Window = new Window(this);
         }
@@ -74,7 +74,7 @@ namespace Android.App
 
             IsShowing = true;
             Window.LayoutDecorView();
-            FindActivity()?.OnDialogShown(this);
+            (Context as Activity)?.OnDialogShown(this);
         }
 
         /// <summary>
@@ -95,34 +95,12 @@ namespace Android.App
             }
 
             IsShowing = false;
-            FindActivity()?.OnDialogDismissed(this);
-        }
-
-        /// <summary>
-        /// A back press: cancels the dialog when it is cancelable.
-        /// </summary>
-        public virtual void OnBackPressed()
-        {
-            if (IsCancelable)
-            {
-                Cancel();
-            }
+            (Context as Activity)?.OnDialogDismissed(this);
         }
 
         /// <summary>
         /// Hands a touch to the window's views.
         /// </summary>
         public virtual bool DispatchTouchEvent(MotionEvent ev) => Window.DecorView.DispatchTouchEvent(ev);
-
-        private Activity FindActivity()
-        {
-            var context = Context;
-            while (context is ContextWrapper wrapper && !(context is Activity))
-            {
-                context = wrapper.BaseContext;
-            }
-
-            return context as Activity;
-        }
     }
 }

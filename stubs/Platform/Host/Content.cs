@@ -11,22 +11,7 @@ namespace Android.Content
     /// </summary>
     public class Context : Java.Lang.Object
     {
-        public virtual Resources Resources => Resources.System;
-    }
-
-    /// <summary>
-    /// A context that hands on to another one, its BaseContext.
-    /// </summary>
-    public class ContextWrapper : Context
-    {
-        public ContextWrapper(Context baseContext)
-        {
-            BaseContext = baseContext;
-        }
-
-        public Context BaseContext { get; }
-
-        public override Resources Resources => BaseContext?.Resources ?? base.Resources;
+        public Resources Resources => Resources.System;
     }
 
     public interface IDialogInterface : Runtime.IJavaObject
@@ -131,10 +116,6 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        Lollipop = 21,
-        O = 26,
-        P = 28,
-        Q = 29,
         R = 30
     }
 
@@ -143,9 +124,9 @@ namespace Android.OS
         public static class VERSION
         {
             /// <summary>
-            /// The device's API level; settable so a test can play an older device.
+            /// The device's API level: Android 11 (R).
             /// </summary>
-            public static BuildVersionCodes SdkInt { get; set; } = BuildVersionCodes.R;
+            public static BuildVersionCodes SdkInt { get; } = BuildVersionCodes.R;
         }
     }
 }

@@ -77,7 +77,7 @@ namespace Xamarin.Forms
                 if (shown != null)
                 {
                     decorView.AddView(shown.View);
-                    application.MainPage.Layout(new Rectangle(0, 0, activity.FromPixels(decorView.Width), activity.FromPixels(decorView.Height)));
+                    application.MainPage.Layout(new Rectangle(0, 0, FromPixels(activity, decorView.Width), FromPixels(activity, decorView.Height)));
                 }
             }
 
@@ -90,6 +90,8 @@ namespace Xamarin.Forms
             };
             ShowMainPage();
         }
+
+        private static double FromPixels(Context context, double pixels) => pixels / context.Resources.DisplayMetrics.Density;
 
         private sealed class AndroidPlatformServices : IPlatformServices
         {

@@ -30,10 +30,6 @@ namespace Xamarin.Forms
         public ExportRendererAttribute(Type handler, Type target) : base(handler, target)
         {
         }
-
-        public ExportRendererAttribute(Type handler, Type target, Type[] supportedVisuals) : base(handler, target, supportedVisuals)
-        {
-        }
     }
 }
 
@@ -50,21 +46,10 @@ namespace Xamarin.Forms.Platform.Android
     {
         public static float ToPixels(this Context self, double dp) => (float)(dp * self.Resources.DisplayMetrics.Density);
 
-        public static double FromPixels(this Context self, double pixels) => pixels / self.Resources.DisplayMetrics.Density;
-
         /// <summary>
-        /// The activity the context is or wraps, or null.
+        /// The activity the context is, or null.
         /// </summary>
-        public static Activity GetActivity(this Context self)
-        {
-            var context = self;
-            while (context != null && !(context is Activity))
-            {
-                context = (context as ContextWrapper)?.BaseContext;
-            }
-
-            return context as Activity;
-        }
+        public static Activity GetActivity(this Context self) => self as Activity;
     }
 
     public static class ColorExtensions
