@@ -14,10 +14,6 @@ namespace Android.Graphics
             A = (byte)a;
         }
 
-        public Color(int argb) : this((argb >> 16) & 0xFF, (argb >> 8) & 0xFF, argb & 0xFF, (argb >> 24) & 0xFF)
-        {
-        }
-
         public static Color Black => new Color(0, 0, 0, 255);
 
         public static Color Transparent => new Color(0, 0, 0, 0);
@@ -82,14 +78,11 @@ namespace Android.Graphics
     {
         private readonly Rect _rect = new Rect();
 
-        public float Radius { get; private set; }
-
         public bool IsEmpty => _rect.IsEmpty;
 
         public void SetRoundRect(int left, int top, int right, int bottom, float radius)
         {
             _rect.Set(left, top, right, bottom);
-            Radius = radius;
         }
 
         /// <summary>

@@ -128,8 +128,6 @@ namespace Android.Views
 
         public bool ClipToPadding { get; private set; } = true;
 
-        public int ChildCount => _children.Count;
-
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
 
         public void AddView(View child)
@@ -183,9 +181,6 @@ namespace Android.Views
 
         public class LayoutParams
         {
-            public const int MatchParent = -1;
-            public const int WrapContent = -2;
-
             public LayoutParams(int width, int height)
             {
                 Width = width;
@@ -229,8 +224,6 @@ namespace Android.Views
     public enum FeedbackConstants
     {
         LongPress = 0,
-        VirtualKey = 1,
-        KeyboardTap = 3,
         ContextClick = 6
     }
 
@@ -238,8 +231,7 @@ namespace Android.Views
     {
         Down = 0,
         Up = 1,
-        Move = 2,
-        Cancel = 3
+        Move = 2
     }
 
     public enum MetaState
@@ -258,24 +250,18 @@ namespace Android.Views
 
         public MotionEventActions Action { get; private set; }
 
-        public long DownTime { get; private set; }
-
         public long EventTime { get; private set; }
 
         public float RawX { get; private set; }
 
         public float RawY { get; private set; }
 
-        public float X => RawX;
-
-        public float Y => RawY;
-
         /// <summary>
         /// A touch at screen position (x, y); times in milliseconds.
         /// </summary>
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, MetaState metaState)
         {
-            return new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, RawX = x, RawY = y };
+            return new MotionEvent { EventTime = eventTime, Action = action, RawX = x, RawY = y };
         }
     }
 
