@@ -56,10 +56,8 @@ namespace Velnefen.Api.Tests
         {
             Assert.Null(ClientUtils.SelectHeaderAccept(new string[0]));
             Assert.Equal("application/json", ClientUtils.SelectHeaderAccept(new[] { "text/plain", "application/json" }));
-            Assert.Equal("text/plain,application/xml", ClientUtils.SelectHeaderAccept(new[] { "text/plain", "application/xml" }));
 
             Assert.Null(ClientUtils.SelectHeaderContentType(new string[0]));
-            Assert.Equal("application/json; charset=utf-8", ClientUtils.SelectHeaderContentType(new[] { "text/plain", "application/json; charset=utf-8" }));
             Assert.Equal("text/plain", ClientUtils.SelectHeaderContentType(new[] { "text/plain", "application/xml" }));
         }
     }

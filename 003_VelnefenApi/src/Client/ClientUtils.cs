@@ -37,46 +37,25 @@ namespace Velnefen.Api.Client
         }
 
         /// <summary>
-        /// Select the Content-Type header's value from the given content-type array:
-        /// if JSON type exists in the given array, use it;
-        /// otherwise use the first one defined in 'consumes'
+        /// Select the Content-Type header's value from the given content-type array: the first one
+        /// defined in 'consumes'.
         /// </summary>
         /// <param name="contentTypes">The Content-Type array to select from.</param>
         /// <returns>The Content-Type header to use, or null when there is none.</returns>
         public static string SelectHeaderContentType(string[] contentTypes)
         {
-            if (contentTypes.Length == 0)
-                return null;
-
-            return contentTypes.FirstOrDefault(IsJsonMime) ?? contentTypes[0];
+            return contentTypes.FirstOrDefault();
         }
 
         /// <summary>
-        /// Select the Accept header's value from the given accepts array:
-        /// if JSON exists in the given array, use it;
-        /// otherwise use all of them (joining into a string)
+        /// Select the Accept header's value from the given accepts array: application/json when it
+        /// is listed, otherwise the first one.
         /// </summary>
         /// <param name="accepts">The accepts array to select from.</param>
         /// <returns>The Accept header to use, or null when there is none.</returns>
         public static string SelectHeaderAccept(string[] accepts)
         {
-            if (accepts.Length == 0)
-                return null;
-
-            if (accepts.Contains("application/json", StringComparer.OrdinalIgnoreCase))
-                return "application/json";
-
-            return string.Join(",", accepts);
-        }
-
-        /// <summary>
-        /// Check if the given MIME is a JSON MIME: application/json, application/json; charset=UTF8,
-        /// application/vnd.company+json and the like.
-        /// </summary>
-        private static bool IsJsonMime(string mime)
-        {
-            var type = mime.Split(';')[0].Trim().ToLowerInvariant();
-            return type == "application/json" || (type.StartsWith("application/") && type.EndsWith("+json"));
+            return accepts.Contains("application/json", StringComparer.OrdinalIgnoreCase) ? "application/json" : accepts.FirstOrDefault();
         }
     }
 }
