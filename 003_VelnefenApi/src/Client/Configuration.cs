@@ -74,8 +74,6 @@ namespace Velnefen.Api.Client
         /// wins, the others come from <paramref name="first"/>.</return>
         public static IReadableConfiguration MergeConfigurations(IReadableConfiguration first, IReadableConfiguration second)
         {
-            if (second == null) return first ?? GlobalConfiguration.Instance;
-
             return new Configuration
             {
                 BasePath = second.BasePath ?? first.BasePath,
