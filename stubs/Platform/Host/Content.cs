@@ -1,6 +1,6 @@
 // Stand-in for Android's Context, resources, display metrics, Bundle and Build (Mono.Android).
 // The display is the one shared by every Context: a 1080 x 2340 px phone at density 2.75 unless a
-// test sets Resources.System.DisplayMetrics otherwise.
+// test changes it (Xamarin.Essentials' DeviceDisplay.SetMainDisplayInfo sets these metrics).
 using System.Collections.Generic;
 using Android.Content.Res;
 
