@@ -77,6 +77,8 @@ namespace MILENEX.Controls.Tests
             var events = new List<string>();
             service.OnOpened += (s, e) => events.Add("opened " + (e.Current == sheet));
             service.OnDismissed += (s, e) => events.Add("dismissed " + (e.Current == sheet) + " " + (service.Current == null));
+            var platformDismissals = 0;
+            DependencyService.Get<IBottomSheetPlatformService>().OnSheetDismissed += (s, e) => platformDismissals++;
 
             await service.ShowAsync(sheet);
 
@@ -89,7 +91,9 @@ namespace MILENEX.Controls.Tests
             dialog.Cancel();
 
             Assert.Equal(new[] { "opened True", "dismissed True True" }, events);
-            Assert.Equal(new[] { "dismissed", "destroyed" }, sheet.Calls);
+            // Android dismisses the dialog at once and posts the cancel to the listener afterwards.
+            Assert.Equal(new[] { "destroyed", "dismissed" }, sheet.Calls);
+            Assert.Equal(1, platformDismissals);
             Assert.Null(service.Current);
             Assert.Empty(app.Activity.ShowingDialogs);
         }

@@ -78,13 +78,13 @@ namespace Android.App
         }
 
         /// <summary>
-        /// Cancels the dialog, as a back press or an outside tap does: the cancel listener hears it,
-        /// then the dialog is dismissed.
+        /// Cancels the dialog, as a back press or an outside tap does. In Android's order the dialog
+        /// is dismissed at once and the cancel listener hears it afterwards.
         /// </summary>
         public virtual void Cancel()
         {
-            _cancelListener?.OnCancel(this);
             Dismiss();
+            _cancelListener?.OnCancel(this);
         }
 
         public virtual void Dismiss()

@@ -96,15 +96,12 @@ namespace MILENEX.Controls.Droid.Internals
         }
 
         /// <summary>
-        /// Runs on every Dismiss of the dialog, including the one made by Close, which the cancel
-        /// listener does not hear: the dismissal is reported and the handlers detached here too.
+        /// Runs on every Dismiss of the dialog, including the one made by Close.
         /// </summary>
         private void OnBottomSheetDestroyed(object sender, EventArgs e)
         {
             OnSheetDestroyed?.Invoke(this, new BottomSheetEventArgs(_bottomSheet));
             _bottomSheet?.OnSheetDestroyed();
-            OnSheetDismissed?.Invoke(this, new BottomSheetEventArgs(_bottomSheet));
-            UnsubscribeEvents();
         }
 
         private void OnSheetBackgroundClicked(object sender, EventArgs e)
@@ -190,6 +187,9 @@ namespace MILENEX.Controls.Droid.Internals
                 // IllegalArgumentException from Dismiss is logged with the sheet type and
                 // swallowed, so Close does not throw it.
                 _bottomSheetDialog?.Dismiss();
+                // The cancel listener does not hear Close, so the dismissal is reported here.
+                OnSheetDismissed?.Invoke(this, new BottomSheetEventArgs(_bottomSheet));
+                UnsubscribeEvents();
             }
             catch (Java.Lang.IllegalArgumentException exception)
             {
