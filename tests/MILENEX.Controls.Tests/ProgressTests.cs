@@ -102,6 +102,7 @@ namespace MILENEX.Controls.Tests
             var dialog = await ProgressDialog.ShowDialogAsync("Flashing", ProgressStatus.Loading, Config);
 
             TapBackground(dialog);
+            await dialog.SendBackgroundClick();
             Assert.True(IsShown(dialog));
 
             dialog.SwitchStatus(ProgressStatus.Success);
@@ -215,15 +216,23 @@ namespace MILENEX.Controls.Tests
         }
 
         [Fact]
-        public void ProgressBar_TextTakesTheAlternativeColourUntilTheFillPassesTheMiddle()
+        public void ProgressBar_TextTakesTheAlternativeColourUntilTheMiddle_AndTheFillGoesBackFromFull()
         {
             Start();
             var bar = new MilenexProgressBar { TextColor = Color.White, AlternativeTextColor = Color.Black, Percentage = 0.25f };
+            Application.Current.MainPage = new ContentPage { Content = bar };
             var text = Find<Label>(bar);
 
             Assert.Equal(("25%", Color.Black), (text.Text, text.TextColor));
             bar.Percentage = 0.75f;
             Assert.Equal(("75%", Color.White), (text.Text, text.TextColor));
+
+            // The laid-out bar goes from full back to empty, then follows the next value.
+            bar.Percentage = 1.7f;
+            bar.Percentage = 0;
+            bar.Percentage = 0.5f;
+            Assert.Equal("50%", text.Text);
+            Assert.Equal(0.5, ((Grid)text.Parent).ColumnDefinitions[0].Width.Value);
         }
     }
 }

@@ -81,8 +81,11 @@ namespace MILENEX.Controls.Forms.UI.Controls.Progress
         private void UpdateFill()
         {
             var percentage = Math.Max(0, Math.Min(1, _milenexProgressBar.Percentage));
-            _fillColumn.Width = new GridLength(percentage, GridUnitType.Star);
+            var fillWidth = new GridLength(percentage, GridUnitType.Star);
+            // The growing column is set first, so the two never stand at 0* together.
+            if (percentage > _fillColumn.Width.Value) _fillColumn.Width = fillWidth;
             _restColumn.Width = new GridLength(1 - percentage, GridUnitType.Star);
+            _fillColumn.Width = fillWidth;
             _percentageLabel.Text = percentage.ToString("0%");
             _percentageLabel.TextColor = percentage >= 0.5 ? _milenexProgressBar.TextColor : _milenexProgressBar.AlternativeTextColor;
         }

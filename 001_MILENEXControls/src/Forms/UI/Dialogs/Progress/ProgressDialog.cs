@@ -24,6 +24,8 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress
         private ProgressDialog(ProgressDialogConfig config)
         {
             Config = config;
+            // The builder handles background taps on its root grid.
+            CloseWhenBackgroundIsClicked = false;
             _progressDialogBuilder = new ProgressDialogBuilder(this);
             Content = _progressDialogBuilder.Build();
         }
