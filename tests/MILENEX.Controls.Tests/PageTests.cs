@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Android.Graphics;
 using Android.Widget;
@@ -172,6 +173,12 @@ namespace MILENEX.Controls.Tests
             Assert.Equal(220, page.Head.HeightRequest);
             page.Scroll.SetScrolledPosition(0, 100);
             Assert.Equal(220, page.Head.HeightRequest);
+
+            // Back in portrait, the header follows the scroll position the landscape layout left.
+            page.Scroll.SetScrolledPosition(0, 0);
+            DeviceDisplay.SetMainDisplayInfo(1600, 2560, 2);
+            Assert.Equal(220, page.Head.HeightRequest);
+            Assert.Equal(1, page.Target.Opacity);
         }
 
         // A CollectionView source shrinks the header from its vertical offset.
@@ -310,6 +317,21 @@ namespace MILENEX.Controls.Tests
             Assert.False(dropdown.IsExpanded);
             Assert.Equal(new[] { false, true }, items.Select(i => i.IsSelected));
             Assert.Equal("two", Tree(header).OfType<Label>().First().Text);
+
+            // An empty list leaves the selection empty; once filled, a tap selects as before.
+            var later = new ObservableCollection<MilenexDropdownItem>();
+            var filledLater = new MilenexDropdown { ItemSource = later, SelectionChangedCommand = new Command(() => changes++) };
+            Start(new ContentPage { Content = filledLater });
+            filledLater.BindingContext = new object();
+            Assert.Null(filledLater.SelectedItem);
+
+            later.Add(new MilenexDropdownItem("three"));
+            row = (Grid) Tree(filledLater).OfType<CollectionView>().Single().ItemTemplate.CreateContent();
+            row.BindingContext = later[0];
+            ((TapGestureRecognizer) row.GestureRecognizers.Single()).SendTapped(row);
+
+            Assert.Same(later[0], filledLater.SelectedItem);
+            Assert.Equal(2, changes);
         }
 
         // Job 8: the Lottie container plays its source and follows Loop.

@@ -19,6 +19,7 @@ namespace MILENEX.Controls.Forms.UI.Behaviors
         protected override void OnAttachedTo(ScrollView bindable)
         {
             base.OnAttachedTo(bindable);
+            ScrollY = bindable.ScrollY;
             bindable.Scrolled += OnScrolled;
         }
 

@@ -92,7 +92,7 @@ namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
             // existing selection is kept.
             if (_milenexDropdown.SelectedItem is null)
             {
-                _milenexDropdown.SelectedItem = _milenexDropdown.ItemSource?.First();
+                _milenexDropdown.SelectedItem = _milenexDropdown.ItemSource?.FirstOrDefault();
             }
         }
 
