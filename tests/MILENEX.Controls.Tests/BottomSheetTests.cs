@@ -176,11 +176,14 @@ namespace MILENEX.Controls.Tests
             service.OnDidAttemptToDismiss += (s, e) => attempts++;
             await service.ShowAsync(sheet);
 
-            // The dialog's SheetHeight is 300, so a fling must start at a RawY from 240 to 300.
+            // The sheet is 300 dp high on 826.9 dp below the status bar, so a fling must start
+            // 240 to 300 dp above the bottom: RawY 1449 to 1614 px. A down above the sheet's top
+            // at 526.9 dp (1449 px) clicks the background.
+            Swipe(Dialog(app), 1500, 2300);
             Swipe(Dialog(app), 270, 1200);
 
             Assert.Equal(1, attempts);
-            Assert.Equal(new[] { "background", "attempt" }, sheet.Calls);
+            Assert.Equal(new[] { "attempt", "background" }, sheet.Calls);
         }
 
         [Fact]
@@ -221,8 +224,8 @@ namespace MILENEX.Controls.Tests
             await service.ShowAsync(sheet);
             var dialog = Dialog(app);
 
-            // Flings from past the 240-300 band; only the first starts above the sheet's top at
-            // 527 dp (2000 px is 727 dp).
+            // Flings from outside the band 240-300 dp above the bottom (1449-1614 px); only the
+            // first starts above the sheet's top at 527 dp (2000 px is 727 dp).
             Swipe(dialog, 301, 1200);
             Swipe(dialog, 2000, 2300);
 

@@ -26,10 +26,11 @@ namespace MILENEX.Controls.Tests
     public sealed class DialogTests : IDisposable
     {
         private readonly MilenexDialogService _service = new MilenexDialogService();
+        private readonly AppStart _app;
 
         public DialogTests()
         {
-            AppStart.Start();
+            _app = AppStart.Start();
             Application.Current = new Application { MainPage = new ContentPage() };
         }
 
@@ -167,6 +168,19 @@ namespace MILENEX.Controls.Tests
             var cancelled = _service.ShowPrepareFlashDialogAsync("Before flashing", "Start", "Cancel", items);
             Tap(Top<FlashPrepareDialog>(), "Cancel");
             Assert.False(await cancelled);
+
+            // A checklist taller than the 290-high list area scrolls there, with every item in it.
+            var longList = Enumerable.Range(1, 12).Select(i => new FlashPrepareDialogItem("ic_check.svg", "Step " + i)).ToList();
+            var scrolled = _service.ShowPrepareFlashDialogAsync("Before flashing", "Start", "Cancel", longList);
+            dialog = Top<FlashPrepareDialog>();
+            Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(dialog, _app.Activity);
+            dialog.Layout(new Rectangle(0, 0, 392, 826));
+            var scroll = All(dialog).OfType<ScrollView>().Single();
+            var lastItem = (View)((StackLayout)scroll.Content).Children.Last();
+            Assert.Equal(290, scroll.Height, 6);
+            Assert.True(lastItem.Bounds.Bottom <= scroll.Content.Height && scroll.Content.Height > 290);
+            Tap(dialog, "Cancel");
+            Assert.False(await scrolled);
         }
 
         [Fact]
@@ -190,15 +204,24 @@ namespace MILENEX.Controls.Tests
         }
 
         [Fact]
-        public async Task SecondDialogOfAnOpenType_IsNotShown()
+        public async Task SecondDialogOfAnOpenType_IsNotShown_AndGivesTheCancelAnswer()
         {
             var first = _service.ShowConfirmDialogAsync("First", "Message", "Yes", "No");
             var second = _service.ShowConfirmDialogAsync("Second", "Message", "Yes", "No");
 
             Assert.Equal("First", Assert.IsType<MilenexConfirmDialog>(Assert.Single(PopupNavigation.Instance.PopupStack)).Config.Title);
-            Assert.False(second.IsCompleted);
+            Assert.True(second.IsCompleted);
+            Assert.False(await second);
             Tap(Top<MilenexConfirmDialog>(), "Yes");
             Assert.True(await first);
+
+            // The input dialog that is not shown gives the cancel answer.
+            var input = _service.ShowInputDialogAsync("Name", "Your name", value: "Anna");
+            var secondInput = _service.ShowInputDialogAsync("Name", "Your name", value: "Bob");
+            Assert.True(secondInput.IsCompleted);
+            Assert.Equal(string.Empty, await secondInput);
+            Tap(Top<MilenexInputDialog>(), "Ok");
+            Assert.Equal("Anna", await input);
         }
 
         [Fact]

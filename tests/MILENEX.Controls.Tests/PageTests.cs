@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using Android.Graphics;
 using Android.Widget;
@@ -262,6 +263,7 @@ namespace MILENEX.Controls.Tests
         [Fact]
         public void MilenexCard_ShowsTitleDescriptionIconAndContent()
         {
+            AppStart.Start();
             var content = new Label { Text = "content" };
             var card = new MilenexCard { Title = "title", Description = "description", Icon = "\uF01C", CardContent = content };
             var labels = Tree(card).OfType<Label>().ToList();
@@ -273,6 +275,12 @@ namespace MILENEX.Controls.Tests
             card.TitleTextColor = Color.Blue;
             Assert.Equal("changed", labels[1].Text);
             Assert.Equal(Color.Blue, labels[1].TextColor);
+
+            // New content replaces the old in its row; null leaves the row empty.
+            card.CardContent = new Label { Text = "other" };
+            Assert.Equal(new[] { "\uF01C", "changed", "description", "other" }, Tree(card).OfType<Label>().Select(l => l.Text));
+            card.CardContent = null;
+            Assert.Equal(3, Tree(card).OfType<Label>().Count());
         }
 
         // Job 6: the title bar shows its title and its back icon runs BackCommand.
@@ -367,9 +375,23 @@ namespace MILENEX.Controls.Tests
         [InlineData(50.0, "0.01;5;2;true;100", 5.0)]
         [InlineData(150.0, "0.01;5;2;true;100", 1.0)]
         [InlineData(150.0, "-0.5;5;2;false;0", -150.0)]
+        [InlineData(150.0, "0.01;5;0.5;true;100.5", 0.2525)]
         public void ScrollValueConverter_ConvertsScrollPosition(double scrolled, string parameter, double expected)
         {
-            Assert.Equal(expected, (double) new ScrollValueConverter().Convert(scrolled, typeof(double), parameter, null), 6);
+            // The parameter's numbers are written with "." also where the culture's separator is ",".
+            var culture = CultureInfo.CurrentCulture;
+            var commaCulture = (CultureInfo) CultureInfo.InvariantCulture.Clone();
+            commaCulture.NumberFormat.NumberDecimalSeparator = ",";
+            commaCulture.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.CurrentCulture = commaCulture;
+            try
+            {
+                Assert.Equal(expected, (double) new ScrollValueConverter().Convert(scrolled, typeof(double), parameter, null), 6);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

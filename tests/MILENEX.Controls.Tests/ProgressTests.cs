@@ -73,6 +73,12 @@ namespace MILENEX.Controls.Tests
             Assert.True(summaryRan);
             Assert.True(Shows(dialog, "Turn the ignition on") && Shows(dialog, "Keep the engine off"));
 
+            // New hints replace the shown ones; null hints leave none, and the message stays.
+            dialog.Hints = new[] { new ProgressHint("\uF0EB", "Keep the doors shut") };
+            Assert.True(Shows(dialog, "Keep the doors shut") && !Shows(dialog, "Turn the ignition on"));
+            dialog.Hints = null;
+            Assert.True(!Shows(dialog, "Keep the doors shut") && Shows(dialog, "Keep the engine off"));
+
             CloseButton(dialog).SendClicked();
 
             Assert.Equal(1, closed);
@@ -201,6 +207,13 @@ namespace MILENEX.Controls.Tests
             Assert.True(action.IsCompleted && acted);
             Assert.True(await confirm);
 
+            // Bound through its properties, the action runs and the control closes.
+            var boundControl = new MilenexProgressActionControl { ActionText = "Retry", Action = () => acted = false };
+            var closed = 0;
+            boundControl.Closed += (_, _) => closed++;
+            Find<Button>(boundControl, b => b.Text == "Retry").SendClicked();
+            Assert.True(!acted && closed == 1);
+
             var animation = Find<AnimationView>(iconControl);
             var errorImage = Find<Image>(iconControl);
             Assert.True(animation.Loop && animation.Animation == "loading.json");
@@ -213,6 +226,8 @@ namespace MILENEX.Controls.Tests
             hintControl.Title = "Tips";
             hintControl.Items = new[] { "Keep the battery charged", "Stay close" };
             Assert.True(Shows(hintControl, "Tips") && Shows(hintControl, "Keep the battery charged"));
+            hintControl.Items = new[] { "Keep the doors shut" };
+            Assert.Single(Tree(hintControl).OfType<PanCardView.CarouselView>());
         }
 
         [Fact]

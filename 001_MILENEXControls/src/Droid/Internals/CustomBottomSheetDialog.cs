@@ -43,13 +43,16 @@ namespace MILENEX.Controls.Droid.Internals
         {
             try
             {
-                // A fling counts only if it starts in the last 20% above SheetHeight, measured in
-                // raw screen Y. With SheetHeight 1000, RawY must be from 800 to 1000. Direction
-                // and velocity are ignored.
+                // A fling counts only if it starts in the top 20% of the bottom-anchored sheet,
+                // measured in dp up from the bottom of the screen as in OnDown. With SheetHeight
+                // 300, it must start 240 to 300 dp above the bottom. Direction and velocity are
+                // ignored.
                 var shadowViewHeight = SheetHeight * 0.2;
                 var minDismissYPosition = SheetHeight - shadowViewHeight;
+                var realHeight = DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density - GetStatusBarHeight() / DeviceDisplay.MainDisplayInfo.Density;
+                var yPosition = realHeight - e1.RawY / DeviceDisplay.MainDisplayInfo.Density;
 
-                if (e1.RawY >= minDismissYPosition && e1.RawY <= SheetHeight)
+                if (yPosition >= minDismissYPosition && yPosition <= SheetHeight)
                 {
                     OnSheetDidAttemptToDismiss?.Invoke(this, EventArgs.Empty);
                 }

@@ -50,8 +50,9 @@ namespace MILENEX.Controls.Forms.UI
                 if (id.StartsWith("iphone7", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone8", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone9", StringComparison.OrdinalIgnoreCase))
                     return false;
                     
-                // special cases which do not require safe area
-                if(id.StartsWith("iphone10,1", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone10,2", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone10,3", StringComparison.OrdinalIgnoreCase))
+                // special cases which do not require safe area: in generation 10 only 10,3 and
+                // 10,6 have the notch
+                if(id.StartsWith("iphone10,1", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone10,2", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone10,4", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone10,5", StringComparison.OrdinalIgnoreCase))
                     return false;
         
                 if (id.StartsWith("iphone12", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone13", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone14", StringComparison.OrdinalIgnoreCase) || id.StartsWith("iphone15", StringComparison.OrdinalIgnoreCase))

@@ -25,13 +25,13 @@ namespace MILENEX.Controls.Forms.UI.Converters
             }
 
             var args = ((string)parameter).Split(';');
-            // Only x uses the custom format with "-"; the other values parse with the current
+            // The numbers parse with the custom format ("-" and "."), whatever the current
             // culture.
             var x = double.Parse(args[0], numberFormatInfo);
-            var endValue = double.Parse(args[1]);
-            var startValue = double.Parse(args[2]);
+            var endValue = double.Parse(args[1], numberFormatInfo);
+            var startValue = double.Parse(args[2], numberFormatInfo);
             var noNegative = bool.Parse(args[3]);
-            var trigger = double.Parse(args[4]);
+            var trigger = double.Parse(args[4], numberFormatInfo);
 
             //If trigger is greater than zero, this will be the stop point
             //Example: if trigger is 100, effect will work only if scrolled >= 100

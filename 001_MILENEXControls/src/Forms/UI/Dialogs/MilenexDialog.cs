@@ -60,21 +60,29 @@ namespace MILENEX.Controls.Forms.UI.Dialogs
             return false;
         }
 
-        protected async Task ShowAsync()
+        /// <summary>
+        /// False when the dialog was not shown, so the caller completes its result itself.
+        /// </summary>
+        protected async Task<bool> ShowAsync()
         {
             try
             {
                 // When a dialog of the same type is already showing, this instance is removed
-                // rather than pushed, so its result task is never completed by this call.
+                // rather than pushed.
                 if (CanShowPopup())
+                {
                     await PopupNavigation.Instance.PushAsync(this);
-                else
-                    await DismissAsync();
+                    return true;
+                }
+
+                await DismissAsync();
             }
             catch
             {
                 //ignored
             }
+
+            return false;
         }
 
         public async Task DismissAsync()

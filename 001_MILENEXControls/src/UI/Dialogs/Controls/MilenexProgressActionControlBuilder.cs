@@ -83,14 +83,14 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
 
         /// <summary>
         /// Hides the button before the action runs, then completes the wait. TrySetResult keeps a
-        /// second click from throwing. A click before the first ShowAsync call would hit a null
-        /// source.
+        /// second click from throwing; a click on a bound action with no ShowAsync call has no
+        /// wait to complete.
         /// </summary>
         private void ActionButtonOnClicked(object sender, EventArgs e)
         {
             _actionButton.IsVisible = false;
             _action?.Invoke();
-            _resultTaskCompletionSource.TrySetResult(null);
+            _resultTaskCompletionSource?.TrySetResult(null);
             _milenexProgressActionControl.Close();
         }
     }

@@ -58,8 +58,8 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
         }
 
         /// <summary>
-        /// Each change of Items builds a new carousel and adds it to the container. The earlier
-        /// carousels are not removed, so they stay in the grid.
+        /// Each change of Items builds a new carousel in place of the earlier one, whose slide show
+        /// is stopped.
         /// </summary>
         private void MilenexProgressHintControlOnPropertyChanged(object sender,
             System.ComponentModel.PropertyChangedEventArgs e)
@@ -71,6 +71,8 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
 
             if (e.PropertyName == nameof(_milenexProgressHintControl.Items))
             {
+                _carouselView.IsAutoInteractionRunning = false;
+                _carouselContainer.Children.Remove(_carouselView);
                 // The binding context is the hint control, so ItemsSource follows its Items
                 // property through the binding below.
                 _carouselView = new CarouselView

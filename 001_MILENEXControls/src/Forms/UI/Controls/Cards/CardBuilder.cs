@@ -1,6 +1,7 @@
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using System.ComponentModel;
+using System.Linq;
 namespace MILENEX.Controls.Forms.UI.Controls.Cards
 {
     /// <summary>
@@ -119,8 +120,11 @@ namespace MILENEX.Controls.Forms.UI.Controls.Cards
                     IconLabel.FontSize = _milenexCard.IconSize;
                     break;
                 case "CardContent":
-                    // Every change adds the new content to row 1 without removing the old content,
-                    // so setting CardContent twice leaves both views stacked in the same row.
+                    // The old content leaves row 1 before the new one, if any, takes its place.
+                    foreach (var oldContent in _rootGrid.Children.Where(c => Grid.GetRow(c) == 1).ToList())
+                        _rootGrid.Children.Remove(oldContent);
+                    if (_milenexCard.CardContent == null)
+                        break;
                     Grid.SetRow(_milenexCard.CardContent, 1);
                     _rootGrid.Children.Add(_milenexCard.CardContent);
                     break;

@@ -128,11 +128,10 @@ namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
                 case nameof(_milenexDropdown.SelectedItem):
                     try
                     {
-                        // With an empty ItemSource, First() throws; the catch below logs it and
-                        // the selection stays null.
+                        // With an empty ItemSource the selection stays null.
                         if (_milenexDropdown.SelectedItem is null && _milenexDropdown.ItemSource is not null)
                         {
-                            _milenexDropdown.SelectedItem = _milenexDropdown.ItemSource.First();
+                            _milenexDropdown.SelectedItem = _milenexDropdown.ItemSource.FirstOrDefault();
                         }
 
                         _selectedValueLabel.SetBinding(Label.TextProperty, "SelectedItem.Value");

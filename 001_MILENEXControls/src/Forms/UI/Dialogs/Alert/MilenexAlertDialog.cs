@@ -167,15 +167,15 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Alert
         }
 
         /// <summary>
-        /// Enter acts like confirm and Escape like a background tap, but Enter ignores the checkbox
-        /// and always reports true.
+        /// Enter acts like confirm, reporting the checkbox when it is shown, and Escape like a
+        /// background tap.
         /// </summary>
         private async void MilenexUiHelpersOnKeyPressed(object sender, KeyboardKey key)
         {
             switch (key)
             {
                 case KeyboardKey.Enter:
-                    await CloseAsync(true);
+                    await CloseAsync(_dontShowAgainCheckBox?.IsChecked ?? true);
                     break;
                 case KeyboardKey.Escape:
                     await CloseAsync(false);
@@ -217,7 +217,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Alert
                 TaskCompletionSource = new TaskCompletionSource<bool>()
             };
 
-            await alertDialog.ShowAsync();
+            if (!await alertDialog.ShowAsync()) return false;
             var result = await alertDialog.TaskCompletionSource.Task;
 
             return result;

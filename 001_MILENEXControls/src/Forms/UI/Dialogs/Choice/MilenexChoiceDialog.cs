@@ -42,7 +42,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Choice
             {
                 TaskCompletionSource = new TaskCompletionSource<int>()
             };
-            await dialog.ShowAsync();
+            if (!await dialog.ShowAsync()) return -1;
 
             // The task is completed by ChoiceDialogBuilder.CloseAsync after the dialog closes.
             var result = await dialog.TaskCompletionSource.Task; 

@@ -24,8 +24,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Confirm
         {
             _milenexConfirmDialog = milenexConfirmDialog;
             milenexConfirmDialog.CloseWhenBackgroundIsClicked = false;
-            // Key handling is subscribed in the constructor and is never detached within this
-            // type.
+            // Key handling is subscribed in the constructor and detached by CloseAsync.
             if (DeviceInfo.Platform == DevicePlatform.UWP) MilenexUiHelpers.KeyPressed += MilenexUiHelpersOnKeyPressed;
         }
 
@@ -80,6 +79,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Confirm
         /// </summary>
         private async Task CloseAsync(bool result = true)
         {
+            if (DeviceInfo.Platform == DevicePlatform.UWP) MilenexUiHelpers.KeyPressed -= MilenexUiHelpersOnKeyPressed;
             await _milenexConfirmDialog.CloseAsync();
             _milenexConfirmDialog.TaskCompletionSource.TrySetResult(result);
         }

@@ -40,7 +40,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Confirm
             config.Items = items;
             // The completion source is set before showing so the button handlers can complete it.
             var prepareDialog = new FlashPrepareDialog(config) { TaskCompletionSource = new TaskCompletionSource<bool>() };
-            await prepareDialog.ShowAsync();
+            if (!await prepareDialog.ShowAsync()) return false;
             return await prepareDialog.TaskCompletionSource.Task;
         }
     }

@@ -135,13 +135,11 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Confirm
 
         private ScrollView CreateItemsLayout()
         {
-            // The fixed height of 290 caps the list, so longer checklists scroll inside the
-            // ScrollView.
+            // The fixed height of 290 caps the ScrollView, so longer checklists scroll inside it.
             var stack = new StackLayout
             {
                 Padding = new Thickness(10),
-                Spacing = 7,
-                HeightRequest = 290
+                Spacing = 7
             };
 
             // Items appear in list order, each as an icon and text row; an empty list leaves the
@@ -178,6 +176,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Confirm
 
             return new ScrollView
             {
+                HeightRequest = 290,
                 Content = stack
             };
         }

@@ -41,9 +41,9 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Confirm
             {
                 TaskCompletionSource = new TaskCompletionSource<bool>()
             };
-            // Showing and answering are awaited separately; the result comes only when something
-            // completes TaskCompletionSource.
-            await confirmDialog.ShowAsync();
+            // Showing and answering are awaited separately; the result comes when something
+            // completes TaskCompletionSource, or at once as false when the dialog is not shown.
+            if (!await confirmDialog.ShowAsync()) return false;
 
             var result = await confirmDialog.TaskCompletionSource.Task;
 

@@ -51,13 +51,14 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Input
 
         private void MilenexInputDialogOnDisappearing(object sender, EventArgs e)
         {
-            // Detaching here keeps the static display event from holding this builder and dialog
-            // alive after close.
+            // Detaching here keeps the static display and key events from holding this builder
+            // and dialog alive after close.
             _milenexInputDialog.Appearing -= MilenexInputDialogOnAppearing;
             _milenexInputDialog.Disappearing -= MilenexInputDialogOnDisappearing;
             if (_milenexInputDialog.Config.CloseWhenBackgroundIsClicked) _milenexInputDialog.BackgroundClicked -= MilenexInputDialogOnBackgroundClicked;
             _entry.Completed -= EntryOnCompleted;
             DeviceDisplay.MainDisplayInfoChanged -= DeviceDisplayOnMainDisplayInfoChanged;
+            MilenexUiHelpers.KeyPressed -= MilenexUiHelpersOnKeyPressed;
         }
 
         internal override View Build()

@@ -43,7 +43,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Input
             // The completion source is assigned before the dialog is shown, because every close
             // path resolves it.
             var inputDialog = new MilenexInputDialog(config) { TaskCompletionSource = new TaskCompletionSource<string>() };
-            await inputDialog.ShowAsync();
+            if (!await inputDialog.ShowAsync()) return string.Empty;
             // Awaiting show only waits for the dialog to open; the user's answer comes from this
             // task.
             return await inputDialog.TaskCompletionSource.Task;

@@ -44,8 +44,8 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Warning
             };
 
             // The result task is only completed by the confirm button, so this await lasts until
-            // the user confirms.
-            await warningDialog.ShowAsync();
+            // the user confirms; a dialog that is not shown gives false.
+            if (!await warningDialog.ShowAsync()) return false;
 
             return await warningDialog.TaskCompletionSource.Task;
         }

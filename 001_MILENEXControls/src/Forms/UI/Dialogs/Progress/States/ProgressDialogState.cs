@@ -1,5 +1,6 @@
 using MILENEX.Controls.Forms.UI.Controls.Lottie;
 using System.ComponentModel;
+using System.Linq;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
@@ -12,6 +13,8 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
     internal abstract class ProgressDialogState
     {
         private StackLayout _messageStackLayout;
+
+        private View _hintLayout;
 
         internal abstract View Handle();
 
@@ -42,7 +45,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
 
         /// <summary>
         /// Shared handler: the title and message labels update in place, while a Hints change
-        /// builds and adds a new hint layout each time it fires.
+        /// builds a new hint layout in place of the previous one.
         /// </summary>
         protected void DialogOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -170,9 +173,8 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
                 hintGrid.Margin = new Thickness(0, 0, 0, 20);
             }
 
-            // Throws if Hints is null; the callers in Handle check for null, but the
-            // property-change path does not.
-            foreach (var hint in Dialog.Hints)
+            // A null Hints, reached through a property change, gives no hint card.
+            foreach (var hint in Dialog.Hints ?? Enumerable.Empty<ProgressHint>())
             {
                 var hintItemGrid = new Grid
                 {
@@ -223,6 +225,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
 
             frameHint.Content = stackLayout;
             infoGrid.Children.Add(frameHint);
+            infoGrid.IsVisible = Dialog.Hints != null;
 
             // Calling this replaces _messageStackLayout, so the VerticalOptions line below applies
             // to the newly created layout.
@@ -240,6 +243,9 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
             hintGrid.Children.Add(infoGrid);
 
             _messageStackLayout.VerticalOptions = LayoutOptions.Start;
+            // The previous hint layout, if any, is replaced.
+            if (_hintLayout != null) RootGrid.Children.Remove(_hintLayout);
+            _hintLayout = hintGrid;
             RootGrid.Children.Add(hintGrid);
         }
 
@@ -277,7 +283,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
                 infoGrid.Margin = new Thickness(0, 0, 0, 20);
             }
 
-            foreach (var hint in Dialog.Hints)
+            foreach (var hint in Dialog.Hints ?? Enumerable.Empty<ProgressHint>())
             {
                 var hintItemGrid = new Grid
                 {
@@ -320,11 +326,14 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
                 stackLayout.Children.Add(hintItemGrid);
             }
 
-            // Each call adds another row definition, so repeated Hints changes add more rows.
-            RootGrid.RowDefinitions.Add(new RowDefinition(){Height = GridLength.Auto});
+            // Row 2 is added once; later Hints changes replace the card in it.
+            if (RootGrid.RowDefinitions.Count < 3) RootGrid.RowDefinitions.Add(new RowDefinition(){Height = GridLength.Auto});
             Grid.SetRow(infoGrid, 2);
             frameHint.Content = stackLayout;
             infoGrid.Children.Add(frameHint);
+            infoGrid.IsVisible = Dialog.Hints != null;
+            if (_hintLayout != null) RootGrid.Children.Remove(_hintLayout);
+            _hintLayout = infoGrid;
             RootGrid.Children.Add(infoGrid);
         }
     }
