@@ -13,7 +13,7 @@ namespace Velnefen.Api.Tests
     public class ClientRulesTests
     {
         [Fact]
-        public void AppData_and_FlashSettings_read_and_write_their_json()
+        public void AppData_AdaptationValues_and_FlashSettings_read_and_write_their_json()
         {
             var appData = new AppData(
                 new List<AppDataVehicleConfig> { new AppDataVehicleConfig("TC01", "HW_0001", "HWL_01", flagUds: true) },
@@ -23,9 +23,12 @@ namespace Velnefen.Api.Tests
             Assert.Contains("\"hw_number\": \"HW_0001\"", appDataJson);
             Assert.Equal(appData, JsonConvert.DeserializeObject<AppData>(appDataJson));
 
+            var adaptation = new AdaptationValues(120000, flare21: new byte[] { 3, 4 });
+            Assert.Equal(adaptation, JsonConvert.DeserializeObject<AdaptationValues>(adaptation.ToJson()));
+
             var up = new ShiftValues(gear1: 3000, gear7: 6500);
             var custom = new Dictionary<string, ShiftMapsValues> { ["track"] = new ShiftMapsValues(up, new ShiftValues(gear2: 1500)) };
-            var settings = new FlashSettings(kickdown: 2, shiftmapDUp: up, shiftmapsPresetD: ShiftMapsPreset.CUSTOM, shiftmapsPresetsCustomD: custom);
+            var settings = new FlashSettings(kickdown: 2, shiftRpms: new byte[] { 0x1F, 0x40 }, shiftmapDUp: up, shiftmapsPresetD: ShiftMapsPreset.CUSTOM, shiftmapsPresetsCustomD: custom);
             var settingsJson = settings.ToJson();
             Assert.Contains("\"shiftmaps_preset_d\": \"CUSTOM\"", settingsJson);
             Assert.Contains("\"gear_7\": 6500", settingsJson);

@@ -337,8 +337,8 @@ namespace Velnefen.Api.Model
                 return false;
 
             // All fields must match. Each clause accepts the pair when == holds, which covers both
-            // sides being null. Otherwise the left side must be non-null before Equals is called
-            // on it, so a null on only one side gives false. Mileage is compared by value.
+            // sides being null. Otherwise both sides must be non-null and hold the same bytes, so
+            // a null on only one side gives false. Mileage is compared by value.
             return 
                 (
                     this.Mileage == input.Mileage ||
@@ -347,122 +347,146 @@ namespace Velnefen.Api.Model
                 (
                     this.Flare21 == input.Flare21 ||
                     (this.Flare21 != null &&
-                    this.Flare21.Equals(input.Flare21))
+                    input.Flare21 != null &&
+                    this.Flare21.SequenceEqual(input.Flare21))
                 ) && 
                 (
                     this.Flare32 == input.Flare32 ||
                     (this.Flare32 != null &&
-                    this.Flare32.Equals(input.Flare32))
+                    input.Flare32 != null &&
+                    this.Flare32.SequenceEqual(input.Flare32))
                 ) && 
                 (
                     this.Flare43 == input.Flare43 ||
                     (this.Flare43 != null &&
-                    this.Flare43.Equals(input.Flare43))
+                    input.Flare43 != null &&
+                    this.Flare43.SequenceEqual(input.Flare43))
                 ) && 
                 (
                     this.Flare54 == input.Flare54 ||
                     (this.Flare54 != null &&
-                    this.Flare54.Equals(input.Flare54))
+                    input.Flare54 != null &&
+                    this.Flare54.SequenceEqual(input.Flare54))
                 ) && 
                 (
                     this.Flare65 == input.Flare65 ||
                     (this.Flare65 != null &&
-                    this.Flare65.Equals(input.Flare65))
+                    input.Flare65 != null &&
+                    this.Flare65.SequenceEqual(input.Flare65))
                 ) && 
                 (
                     this.Glue12 == input.Glue12 ||
                     (this.Glue12 != null &&
-                    this.Glue12.Equals(input.Glue12))
+                    input.Glue12 != null &&
+                    this.Glue12.SequenceEqual(input.Glue12))
                 ) && 
                 (
                     this.Glue23 == input.Glue23 ||
                     (this.Glue23 != null &&
-                    this.Glue23.Equals(input.Glue23))
+                    input.Glue23 != null &&
+                    this.Glue23.SequenceEqual(input.Glue23))
                 ) && 
                 (
                     this.Glue34 == input.Glue34 ||
                     (this.Glue34 != null &&
-                    this.Glue34.Equals(input.Glue34))
+                    input.Glue34 != null &&
+                    this.Glue34.SequenceEqual(input.Glue34))
                 ) && 
                 (
                     this.Glue45 == input.Glue45 ||
                     (this.Glue45 != null &&
-                    this.Glue45.Equals(input.Glue45))
+                    input.Glue45 != null &&
+                    this.Glue45.SequenceEqual(input.Glue45))
                 ) && 
                 (
                     this.Gls12 == input.Gls12 ||
                     (this.Gls12 != null &&
-                    this.Gls12.Equals(input.Gls12))
+                    input.Gls12 != null &&
+                    this.Gls12.SequenceEqual(input.Gls12))
                 ) && 
                 (
                     this.Gls23 == input.Gls23 ||
                     (this.Gls23 != null &&
-                    this.Gls23.Equals(input.Gls23))
+                    input.Gls23 != null &&
+                    this.Gls23.SequenceEqual(input.Gls23))
                 ) && 
                 (
                     this.Gls34 == input.Gls34 ||
                     (this.Gls34 != null &&
-                    this.Gls34.Equals(input.Gls34))
+                    input.Gls34 != null &&
+                    this.Gls34.SequenceEqual(input.Gls34))
                 ) && 
                 (
                     this.Gls45 == input.Gls45 ||
                     (this.Gls45 != null &&
-                    this.Gls45.Equals(input.Gls45))
+                    input.Gls45 != null &&
+                    this.Gls45.SequenceEqual(input.Gls45))
                 ) && 
                 (
                     this.Gls56 == input.Gls56 ||
                     (this.Gls56 != null &&
-                    this.Gls56.Equals(input.Gls56))
+                    input.Gls56 != null &&
+                    this.Gls56.SequenceEqual(input.Gls56))
                 ) && 
                 (
                     this.Gls21 == input.Gls21 ||
                     (this.Gls21 != null &&
-                    this.Gls21.Equals(input.Gls21))
+                    input.Gls21 != null &&
+                    this.Gls21.SequenceEqual(input.Gls21))
                 ) && 
                 (
                     this.Gls32 == input.Gls32 ||
                     (this.Gls32 != null &&
-                    this.Gls32.Equals(input.Gls32))
+                    input.Gls32 != null &&
+                    this.Gls32.SequenceEqual(input.Gls32))
                 ) && 
                 (
                     this.Gls43 == input.Gls43 ||
                     (this.Gls43 != null &&
-                    this.Gls43.Equals(input.Gls43))
+                    input.Gls43 != null &&
+                    this.Gls43.SequenceEqual(input.Gls43))
                 ) && 
                 (
                     this.Gls54 == input.Gls54 ||
                     (this.Gls54 != null &&
-                    this.Gls54.Equals(input.Gls54))
+                    input.Gls54 != null &&
+                    this.Gls54.SequenceEqual(input.Gls54))
                 ) && 
                 (
                     this.Gls65 == input.Gls65 ||
                     (this.Gls65 != null &&
-                    this.Gls65.Equals(input.Gls65))
+                    input.Gls65 != null &&
+                    this.Gls65.SequenceEqual(input.Gls65))
                 ) && 
                 (
                     this.Pf == input.Pf ||
                     (this.Pf != null &&
-                    this.Pf.Equals(input.Pf))
+                    input.Pf != null &&
+                    this.Pf.SequenceEqual(input.Pf))
                 ) && 
                 (
                     this.Sf == input.Sf ||
                     (this.Sf != null &&
-                    this.Sf.Equals(input.Sf))
+                    input.Sf != null &&
+                    this.Sf.SequenceEqual(input.Sf))
                 ) && 
                 (
                     this.Ada == input.Ada ||
                     (this.Ada != null &&
-                    this.Ada.Equals(input.Ada))
+                    input.Ada != null &&
+                    this.Ada.SequenceEqual(input.Ada))
                 ) && 
                 (
                     this.Sbc == input.Sbc ||
                     (this.Sbc != null &&
-                    this.Sbc.Equals(input.Sbc))
+                    input.Sbc != null &&
+                    this.Sbc.SequenceEqual(input.Sbc))
                 ) && 
                 (
                     this.Gangeinlegen == input.Gangeinlegen ||
                     (this.Gangeinlegen != null &&
-                    this.Gangeinlegen.Equals(input.Gangeinlegen))
+                    input.Gangeinlegen != null &&
+                    this.Gangeinlegen.SequenceEqual(input.Gangeinlegen))
                 );
         }
 
@@ -483,55 +507,56 @@ namespace Velnefen.Api.Model
                     // Mileage is always mixed in because an int cannot be null.
                     hashCode = (hashCode * 59) + this.Mileage.GetHashCode();
                 // A null property adds no step at all rather than adding 0. This keeps two
-                // instances with the same nulls on the same path.
+                // instances with the same nulls on the same path. An array adds its length, since
+                // Equals compares the bytes.
                 if (this.Flare21 != null)
-                    hashCode = (hashCode * 59) + this.Flare21.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Flare21.Length;
                 if (this.Flare32 != null)
-                    hashCode = (hashCode * 59) + this.Flare32.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Flare32.Length;
                 if (this.Flare43 != null)
-                    hashCode = (hashCode * 59) + this.Flare43.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Flare43.Length;
                 if (this.Flare54 != null)
-                    hashCode = (hashCode * 59) + this.Flare54.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Flare54.Length;
                 if (this.Flare65 != null)
-                    hashCode = (hashCode * 59) + this.Flare65.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Flare65.Length;
                 if (this.Glue12 != null)
-                    hashCode = (hashCode * 59) + this.Glue12.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Glue12.Length;
                 if (this.Glue23 != null)
-                    hashCode = (hashCode * 59) + this.Glue23.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Glue23.Length;
                 if (this.Glue34 != null)
-                    hashCode = (hashCode * 59) + this.Glue34.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Glue34.Length;
                 if (this.Glue45 != null)
-                    hashCode = (hashCode * 59) + this.Glue45.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Glue45.Length;
                 if (this.Gls12 != null)
-                    hashCode = (hashCode * 59) + this.Gls12.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls12.Length;
                 if (this.Gls23 != null)
-                    hashCode = (hashCode * 59) + this.Gls23.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls23.Length;
                 if (this.Gls34 != null)
-                    hashCode = (hashCode * 59) + this.Gls34.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls34.Length;
                 if (this.Gls45 != null)
-                    hashCode = (hashCode * 59) + this.Gls45.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls45.Length;
                 if (this.Gls56 != null)
-                    hashCode = (hashCode * 59) + this.Gls56.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls56.Length;
                 if (this.Gls21 != null)
-                    hashCode = (hashCode * 59) + this.Gls21.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls21.Length;
                 if (this.Gls32 != null)
-                    hashCode = (hashCode * 59) + this.Gls32.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls32.Length;
                 if (this.Gls43 != null)
-                    hashCode = (hashCode * 59) + this.Gls43.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls43.Length;
                 if (this.Gls54 != null)
-                    hashCode = (hashCode * 59) + this.Gls54.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls54.Length;
                 if (this.Gls65 != null)
-                    hashCode = (hashCode * 59) + this.Gls65.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gls65.Length;
                 if (this.Pf != null)
-                    hashCode = (hashCode * 59) + this.Pf.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Pf.Length;
                 if (this.Sf != null)
-                    hashCode = (hashCode * 59) + this.Sf.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Sf.Length;
                 if (this.Ada != null)
-                    hashCode = (hashCode * 59) + this.Ada.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Ada.Length;
                 if (this.Sbc != null)
-                    hashCode = (hashCode * 59) + this.Sbc.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Sbc.Length;
                 if (this.Gangeinlegen != null)
-                    hashCode = (hashCode * 59) + this.Gangeinlegen.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Gangeinlegen.Length;
                 return hashCode;
             }
         }

@@ -162,14 +162,15 @@ namespace Velnefen.Api.Model
             unchecked // Overflow is fine, just wrap
             {
                 // Seed 41, multiplier 59. A null collection adds no step, so an instance whose
-                // three properties were set to null through the setters hashes to 41.
+                // three properties were set to null through the setters hashes to 41. Equals
+                // compares the collections by content, so only their sizes count here.
                 int hashCode = 41;
                 if (this.VehicleConfigs != null)
-                    hashCode = (hashCode * 59) + this.VehicleConfigs.GetHashCode();
+                    hashCode = (hashCode * 59) + this.VehicleConfigs.Count;
                 if (this.HwMappings != null)
-                    hashCode = (hashCode * 59) + this.HwMappings.GetHashCode();
+                    hashCode = (hashCode * 59) + this.HwMappings.Count;
                 if (this.VehicleEquipmentTranslations != null)
-                    hashCode = (hashCode * 59) + this.VehicleEquipmentTranslations.GetHashCode();
+                    hashCode = (hashCode * 59) + this.VehicleEquipmentTranslations.Count;
                 return hashCode;
             }
         }

@@ -1098,7 +1098,8 @@ namespace Velnefen.Api.Model
                 (
                     this.ShiftRpms == input.ShiftRpms ||
                     (this.ShiftRpms != null &&
-                    this.ShiftRpms.Equals(input.ShiftRpms))
+                    input.ShiftRpms != null &&
+                    this.ShiftRpms.SequenceEqual(input.ShiftRpms))
                 ) && 
                 (
                     this.GearDisplayEnabled == input.GearDisplayEnabled ||
@@ -1653,8 +1654,9 @@ namespace Velnefen.Api.Model
                 // nothing after the multiply.
                 if (this.ShiftRpmsEnabled != null)
                     hashCode = hashCode * 59 + this.ShiftRpmsEnabled.GetHashCode();
+                // Arrays and dictionaries are compared by content, so only their length counts.
                 if (this.ShiftRpms != null)
-                    hashCode = hashCode * 59 + this.ShiftRpms.GetHashCode();
+                    hashCode = hashCode * 59 + this.ShiftRpms.Length;
                 if (this.GearDisplayEnabled != null)
                     hashCode = hashCode * 59 + this.GearDisplayEnabled.GetHashCode();
                 // int.GetHashCode returns the value itself, so each int member adds its raw value
@@ -1725,9 +1727,9 @@ namespace Velnefen.Api.Model
                 // Same as the D preset: no value contributes 0 after the multiply.
                 hashCode = hashCode * 59 + this.ShiftmapsPresetS.GetHashCode();
                 if (this.ShiftmapsPresetsCustomD != null)
-                    hashCode = hashCode * 59 + this.ShiftmapsPresetsCustomD.GetHashCode();
+                    hashCode = hashCode * 59 + this.ShiftmapsPresetsCustomD.Count;
                 if (this.ShiftmapsPresetsCustomS != null)
-                    hashCode = hashCode * 59 + this.ShiftmapsPresetsCustomS.GetHashCode();
+                    hashCode = hashCode * 59 + this.ShiftmapsPresetsCustomS.Count;
                 if (this.TorqueLimitEnabled != null)
                     hashCode = hashCode * 59 + this.TorqueLimitEnabled.GetHashCode();
                 // String hash codes are randomized per process on .NET Core. The combined value
