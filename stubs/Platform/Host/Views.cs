@@ -128,6 +128,8 @@ namespace Android.Views
 
         public bool ClipToPadding { get; private set; } = true;
 
+        public bool ClipChildren { get; private set; } = true;
+
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
 
         public void AddView(View child)
@@ -153,6 +155,8 @@ namespace Android.Views
         }
 
         public void SetClipToPadding(bool clipToPadding) => ClipToPadding = clipToPadding;
+
+        public void SetClipChildren(bool clipChildren) => ClipChildren = clipChildren;
 
         public override View FindViewById(int id)
         {

@@ -35,11 +35,12 @@ namespace MILENEX.Controls.Droid.Effects
 
         protected override void OnDetached()
         {
-            // Only elevation is cleared on detach.
+            // Elevation and a TextView's text shadow are cleared on detach.
             if (View == null)
                 return;
 
             View.Elevation = 0f;
+            (View as TextView)?.SetShadowLayer(0, 0, 0, Android.Graphics.Color.Transparent);
         }
 
         protected override void OnElementPropertyChanged(PropertyChangedEventArgs args)
@@ -129,6 +130,7 @@ namespace MILENEX.Controls.Droid.Effects
 
             // Make sure the parent does not clip its children so we can see our shadows outside the bounds of this view.
             (View.Parent as ViewGroup)?.SetClipToPadding(false);
+            (View.Parent as ViewGroup)?.SetClipChildren(false);
 
             // We only set shadow color on Android P and later, Android O does not support this attribute.
             if ((int)Build.VERSION.SdkInt < 28)

@@ -57,7 +57,7 @@ namespace MILENEX.Controls.Forms.UI.Controls.Cards
             _rootGrid = new Grid();
             _titleGrid = new Grid { ColumnSpacing = 10 };
             // The negative left margin pulls the text over the empty, hidden icon column so it
-            // sits flush at the left; the Icon case resets it to zero.
+            // sits flush at the left; the Icon case sets it to zero while an icon is shown.
             _titleStackLayout = new StackLayout { Spacing = 0, Margin = new Thickness(-10, 0, 0, 0), Orientation = StackOrientation.Vertical };
             _milenexCard = milenexCard;
             // The builder subscribes to the card for its whole life and never unsubscribes, so
@@ -107,11 +107,10 @@ namespace MILENEX.Controls.Forms.UI.Controls.Cards
                     DescriptionLabel.FontSize = _milenexCard.DescriptionFontSize;
                     break;
                 case "Icon":
-                    // Once shown, the icon is never hidden again here, even if Icon is later set
-                    // to null or an empty string.
-                    IconLabel.IsVisible = true;
+                    // A null or empty Icon hides the icon again and restores the negative margin.
+                    IconLabel.IsVisible = !string.IsNullOrEmpty(_milenexCard.Icon);
                     IconLabel.Text = _milenexCard.Icon;
-                    _titleStackLayout.Margin = new Thickness(0, 0, 0, 0);
+                    _titleStackLayout.Margin = new Thickness(IconLabel.IsVisible ? 0 : -10, 0, 0, 0);
                     break;
                 case "IconColor":
                     IconLabel.TextColor = _milenexCard.IconColor;

@@ -309,8 +309,9 @@ namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
                 return;
             }
 
-            // RaiseExpanded runs before the selection is applied, while IsExpanded is still true;
-            // the collapse itself happens later on the main thread.
+            // The list collapses before RaiseExpanded, as on a header tap, so handlers read the
+            // new IsExpanded value; the selection is applied afterwards on the main thread.
+            _milenexDropdown.IsExpanded = false;
             _milenexDropdown.RaiseExpanded();
             SetSelectedItem(selectedItem);
         }

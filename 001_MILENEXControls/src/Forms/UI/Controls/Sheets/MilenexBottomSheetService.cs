@@ -27,7 +27,7 @@ namespace MILENEX.Controls.Forms.UI.Controls.Sheets
 
         /// <summary>
         /// The returned task completes through the sheet's Result source, not when the sheet has
-        /// been shown.
+        /// been shown; a failed show fails it.
         /// </summary>
         public Task<T> ShowAsync<T>(AwaitableBottomSheet<T> sheet)
         {
@@ -40,7 +40,8 @@ namespace MILENEX.Controls.Forms.UI.Controls.Sheets
                 _bottomSheetPlatformService.OnSheetDidAttemptToDismiss += OnBottomSheetDidAttemptToDismiss;
                 _bottomSheetPlatformService.OnSheetOpened += OnBottomSheetOpened;
 
-                InvokeThreadSafe(async () => _bottomSheetPlatformService.Show(sheet));
+                InvokeThreadSafe(async () => _bottomSheetPlatformService.Show(sheet))
+                    .ContinueWith(show => sheet.Result.TrySetException(show.Exception.InnerExceptions), TaskContinuationOptions.OnlyOnFaulted);
                 return sheet.Result.Task;
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using MILENEX.Controls.Forms.UI.Behaviors;
 using MILENEX.Controls.Forms.UI.Effects;
 using MILENEX.Controls.Services.Uwp;
@@ -26,10 +27,10 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 		private const int ActionViewHeight = 75;
 
 		/// <summary>
-		/// Read live on each access, so the shadow offsets follow the current orientation and not
-		/// the one at build time.
+		/// The orientation of the built layout, so the shadow offsets follow the layout, also where
+		/// a window's width or the Desktop idiom picked it.
 		/// </summary>
-		private static DisplayOrientation DisplayOrientation => DeviceDisplay.MainDisplayInfo.Orientation;
+		private DisplayOrientation DisplayOrientation => _milenexOrientationPage.CurrentLayoutOrientation;
 
 		private MilenexCollectionViewScrollBehavior _milenexCollectionViewScrollBehavior;
 		private ScrollViewScrollBehavior _scrollViewScrollBehavior;
@@ -480,23 +481,21 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
         }
 
         /// <summary>
-        /// Does nothing unless both a source and a target are set. When it runs, it clears every
-        /// behavior on the header, source and target, including ones added elsewhere.
+        /// Does nothing unless a source is set. When it runs, it clears every behavior on the
+        /// header, source and target (if any), including ones added elsewhere.
         /// </summary>
         public void ClearAnimationBehavior()
         {
             if (_milenexOrientationPage.ScrollAnimationSource == null)
                 return;
 
-            if (_milenexOrientationPage.ScrollAnimationTarget == null)
-                return;
-
             _milenexOrientationPage.Header.Behaviors.Clear();
-            _milenexOrientationPage.ScrollAnimationTarget.Behaviors.Clear();
+            _milenexOrientationPage.ScrollAnimationTarget?.Behaviors.Clear();
             _milenexOrientationPage.ScrollAnimationSource.Behaviors.Clear();
 
             // The target starts hidden until a scroll animation sets its opacity again.
-            _milenexOrientationPage.ScrollAnimationTarget.Opacity = 0;
+            if (_milenexOrientationPage.ScrollAnimationTarget != null)
+                _milenexOrientationPage.ScrollAnimationTarget.Opacity = 0;
             _milenexOrientationPage.Header.HeightRequest = _milenexOrientationPage.HeaderHeight;
         }
 
@@ -594,10 +593,12 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 
 			ShadowEffect.SetColor(_milenexOrientationPage.Header, Color.Black);
 
-			// Portrait returns before the Effects reset, so an effect added in an earlier
-			// landscape build stays on the header.
+			// Portrait has no header shadow, so one added in an earlier landscape build is removed.
 			if (DisplayOrientation == DisplayOrientation.Portrait)
+			{
+				_milenexOrientationPage.Header.Effects.Remove(_milenexOrientationPage.Header.Effects.OfType<ShadowEffect>().FirstOrDefault());
 				return;
+			}
 
 			if (DeviceInfo.Platform == DevicePlatform.Android)
 			{
