@@ -121,6 +121,16 @@ namespace MILENEX.Controls.Tests
                 // The same orientation again (another display size) does not rebuild.
                 DeviceDisplay.SetMainDisplayInfo(2400, 1500, 2);
                 Assert.Single(raised);
+
+                // Hidden, the page no longer follows the display; shown again, it catches up.
+                var controller = (IPageController) page;
+                controller.SendAppearing();
+                controller.SendDisappearing();
+                DeviceDisplay.SetMainDisplayInfo(1600, 2560, 2);
+                Assert.Equal(DisplayOrientation.Landscape, page.CurrentLayoutOrientation);
+                controller.SendAppearing();
+                Assert.Equal(DisplayOrientation.Portrait, page.CurrentLayoutOrientation);
+                Assert.Empty(Root(page).ColumnDefinitions);
             }
             finally
             {

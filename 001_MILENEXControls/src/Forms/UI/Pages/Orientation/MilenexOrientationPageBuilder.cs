@@ -52,10 +52,13 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 			_milenexOrientationPage = milenexOrientationPage;
 
 			// Only tablets get this subscription, so phones never raise OrientationChanged.
-			// Nothing here unsubscribes, so the handler keeps this builder reachable from the
-			// static DeviceDisplay event.
+			// A page that disappears leaves the static DeviceDisplay event, so a closed page is
+			// not kept alive by it; on appearing again it rejoins and catches up with the display.
 			if(DeviceInfo.Idiom == DeviceIdiom.Tablet)
+			{
 				DeviceDisplay.MainDisplayInfoChanged += DeviceDisplayOnMainDisplayInfoChanged;
+				milenexOrientationPage.Disappearing += MilenexOrientationPageOnDisappearing;
+			}
 
 			if (DeviceInfo.Platform == DevicePlatform.UWP)
 				_windowsService = DependencyService.Get<IWindowsService>();
@@ -93,6 +96,19 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 
 		private void DeviceDisplayOnMainDisplayInfoChanged(object sender, DisplayInfoChangedEventArgs e)
 			=> OrientationChanged?.Invoke(this, e.DisplayInfo.Orientation);
+
+		private void MilenexOrientationPageOnDisappearing(object sender, EventArgs e)
+		{
+			DeviceDisplay.MainDisplayInfoChanged -= DeviceDisplayOnMainDisplayInfoChanged;
+			_milenexOrientationPage.Appearing += MilenexOrientationPageOnAppearing;
+		}
+
+		private void MilenexOrientationPageOnAppearing(object sender, EventArgs e)
+		{
+			_milenexOrientationPage.Appearing -= MilenexOrientationPageOnAppearing;
+			DeviceDisplay.MainDisplayInfoChanged += DeviceDisplayOnMainDisplayInfoChanged;
+			OrientationChanged?.Invoke(this, DeviceDisplay.MainDisplayInfo.Orientation);
+		}
 
 		private void OnWindowsOrientation()
 		{
