@@ -28,19 +28,28 @@ namespace MILENEX.Controls.Droid.Effects
         /// </summary>
         Android.Views.View View => Control ?? Container;
 
+        private ViewOutlineProvider _outlineProvider;
+        private Android.Animation.StateListAnimator _stateListAnimator;
+
         protected override void OnAttached()
         {
+            _outlineProvider = View?.OutlineProvider;
+            _stateListAnimator = (View as Android.Widget.Button)?.StateListAnimator;
             Update();
         }
 
         protected override void OnDetached()
         {
-            // Elevation and a TextView's text shadow are cleared on detach.
+            // Elevation and a TextView's text shadow are cleared on detach; the outline provider
+            // and a button's state list animator get back what they had before.
             if (View == null)
                 return;
 
             View.Elevation = 0f;
             (View as TextView)?.SetShadowLayer(0, 0, 0, Android.Graphics.Color.Transparent);
+            View.OutlineProvider = _outlineProvider;
+            if (View is Android.Widget.Button button)
+                button.StateListAnimator = _stateListAnimator;
         }
 
         protected override void OnElementPropertyChanged(PropertyChangedEventArgs args)
