@@ -74,7 +74,7 @@ namespace VelnefenServer
             {
                 var version = ReadVersion(appVersion);
                 if (version == null)
-                    return Results.Json(new { code = "invalid_app_version", localized_message = "The app version cannot be read." }, statusCode: 400);
+                    return Results.Json(new { code = "invalid_app_version", localized_message = "The app version cannot be read." }, statusCode: StatusCodes.Status400BadRequest);
                 var status = version >= ReadVersion(settings["LatestVersion"]) ? "allow"
                     : version >= ReadVersion(settings["MinimumVersion"]) ? "caution" : "deny";
                 return Results.Json(new { status });
@@ -85,9 +85,9 @@ namespace VelnefenServer
             {
                 var form = await context.Request.ReadFormAsync();
                 if (form["grant_type"] != "client_credentials")
-                    return Results.Json(new { error = "unsupported_grant_type" }, statusCode: 400);
+                    return Results.Json(new { error = "unsupported_grant_type" }, statusCode: StatusCodes.Status400BadRequest);
                 if (form["client_id"] != settings["ClientId"] || form["client_secret"] != settings["ClientSecret"])
-                    return Results.Json(new { error = "invalid_client" }, statusCode: 401);
+                    return Results.Json(new { error = "invalid_client" }, statusCode: StatusCodes.Status401Unauthorized);
                 var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(16));
                 issuedTokens[token] = true;
                 return Results.Json(new { token_type = "Bearer", access_token = token });

@@ -60,7 +60,7 @@ namespace Velnefen.Api.Model
             {
                 this.Hwl = hwl;
             }
-            // The flags are stored independently. The shown code enforces no combination of them,
+            // The flags are stored independently. Nothing here enforces a combination of them,
             // so any mix of true and false is accepted.
             this.FlagKwp = flagKwp;
             this.FlagUds = flagUds;
