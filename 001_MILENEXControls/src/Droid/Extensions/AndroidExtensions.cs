@@ -46,10 +46,8 @@ namespace MILENEX.Controls.Droid.Extensions
                 
                 renderer.Tracker.UpdateLayout();           
                         
-                // -1 is MATCH_PARENT for width. Height becomes pixels: 400 dp × 2.75 gives 1100
-                // px.
-                var layoutParams = new ViewGroup.LayoutParams(-1, (int) (size.Height * DeviceDisplay.MainDisplayInfo.Density));
-                viewGroup.LayoutParameters = layoutParams;
+                // Height becomes pixels: 400 dp × 2.75 gives 1100 px.
+                viewGroup.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, (int) (size.Height * DeviceDisplay.MainDisplayInfo.Density));
                    
                 contentView.Layout(new Rectangle(0, 0, width, size.Height));
                 // The native layout receives the dp numbers unscaled, so the returned view's
