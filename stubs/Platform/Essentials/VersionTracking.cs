@@ -13,12 +13,5 @@ namespace Xamarin.Essentials
 
     public class FeatureNotSupportedException : NotSupportedException
     {
-        public FeatureNotSupportedException()
-        {
-        }
-
-        public FeatureNotSupportedException(string message) : base(message)
-        {
-        }
     }
 }

@@ -28,8 +28,6 @@ namespace Android.Graphics
 
         public int ToArgb() => (A << 24) | (R << 16) | (G << 8) | B;
 
-        public static implicit operator int(Color color) => color.ToArgb();
-
         public override string ToString() => $"#{ToArgb():X8}";
     }
 
@@ -42,19 +40,6 @@ namespace Android.Graphics
         public int Top;
         public int Right;
         public int Bottom;
-
-        public Rect()
-        {
-        }
-
-        public Rect(int left, int top, int right, int bottom)
-        {
-            Set(left, top, right, bottom);
-        }
-
-        public int Width() => Right - Left;
-
-        public int Height() => Bottom - Top;
 
         public bool IsEmpty => Left >= Right || Top >= Bottom;
 

@@ -39,13 +39,6 @@ namespace Java.Lang
     /// </summary>
     public class IllegalArgumentException : Exception
     {
-        public IllegalArgumentException()
-        {
-        }
-
-        public IllegalArgumentException(string message) : base(message)
-        {
-        }
     }
 }
 

@@ -51,11 +51,11 @@ namespace Google.Android.Material.BottomSheet
         /// </summary>
         private void LayoutSheet()
         {
-            var window = Window.DecorView;
+            var decorView = Window.DecorView;
             var content = _sheet.GetChildAt(0);
             var height = content?.LayoutParameters?.Height >= 0 ? content.LayoutParameters.Height : content?.Height ?? 0;
-            _sheet.Layout(0, window.Height - height, window.Width, window.Height);
-            content?.Layout(0, 0, window.Width, height);
+            _sheet.Layout(0, decorView.Height - height, decorView.Width, decorView.Height);
+            content?.Layout(0, 0, decorView.Width, height);
         }
     }
 
