@@ -18,9 +18,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs
     {
         public async Task<bool> ShowAlertDialogAsync(string title, string message, string buttonText = "Ok", AlertDialogConfig config = null)
         {
-            var result = await MilenexAlertDialog.ShowDialogAsync(title, message, buttonText, config);
-
-            return result;
+            return await MilenexAlertDialog.ShowDialogAsync(title, message, buttonText, config);
         }
         
         public async Task ShowAlertDialogBottomSheetAsync(string title, string message, string buttonText = "Ok", AlertDialogConfig config = null)
@@ -43,9 +41,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs
 
         public async Task<bool> ShowConfirmDialogAsync(string title, string message, string confirmButtonText, string declineButtonText, ConfirmDialogConfig config = null)
         {
-            var result = await MilenexConfirmDialog.ShowDialogAsync(title, message, confirmButtonText, declineButtonText, config);
-
-            return result;
+            return await MilenexConfirmDialog.ShowDialogAsync(title, message, confirmButtonText, declineButtonText, config);
         }
         
         public async Task<bool> ShowConfirmDialogBottomSheetAsync(string title, string message, string confirmButtonText, string declineButtonText, ConfirmDialogConfig config = null)
@@ -58,9 +54,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs
             else
             {
                 // The config is not forwarded on the fallback path.
-                var result = await ShowConfirmDialogAsync(title, message, confirmButtonText, declineButtonText);
-
-                return result;
+                return await ShowConfirmDialogAsync(title, message, confirmButtonText, declineButtonText);
             }
         }
         
@@ -75,47 +69,35 @@ namespace MILENEX.Controls.Forms.UI.Dialogs
             else
             {
                 // The config is not forwarded on the fallback path.
-                var result = await ShowInputDialogAsync(title, message, confirmButtonText, declineButtonText, maxLength, placeholder, value);
-
-                return result;
+                return await ShowInputDialogAsync(title, message, confirmButtonText, declineButtonText, maxLength, placeholder, value);
             }
         }
 
         public async Task<string> ShowInputDialogAsync(string title, string message, string confirmButtonText = "Ok", string declineButtonText = "Cancel", int maxLength = 10, string placeholder = "", string value = "", InputDialogConfig config = null)
         {
-            var result = await MilenexInputDialog.ShowDialogAsync(title, message, confirmButtonText, declineButtonText, maxLength, placeholder, value, config);
-
-            return result;
+            return await MilenexInputDialog.ShowDialogAsync(title, message, confirmButtonText, declineButtonText, maxLength, placeholder, value, config);
         }
 
         public async Task<int> ShowChoiceDialogAsync(ChoiceDialogConfig config)
         {
             // Title and items come from the config and the description is always empty.
-            var result = await MilenexChoiceDialog.ShowDialogAsync(config.Title, config.Items, string.Empty, config);
-
-            return result;
+            return await MilenexChoiceDialog.ShowDialogAsync(config.Title, config.Items, string.Empty, config);
         }
 
         public async Task<int> ShowChoiceDialogAsync(string title, IList<string> items, string description = "", ChoiceDialogConfig config = null)
         {
-            var result = await MilenexChoiceDialog.ShowDialogAsync(title, items, description, config);
-
-            return result;
+            return await MilenexChoiceDialog.ShowDialogAsync(title, items, description, config);
         }
 
         public async Task<bool> ShowWarningDialogAsync(string title, string message, string confirmButtonText, WarningDialogConfig config = null)
         {
-            var result = await MilenexWarningDialog.ShowDialogAsync(title, message, confirmButtonText, config);
-
-            return result;
+            return await MilenexWarningDialog.ShowDialogAsync(title, message, confirmButtonText, config);
         }
         
         public async Task<bool> ShowPrepareFlashDialogAsync(string title, string confirmButtonText, string cancelButtonText, List<FlashPrepareDialogItem> items)
         {
             // This dialog is always shown without a config.
-            var result = await FlashPrepareDialog.ShowDialogAsync(title, confirmButtonText, cancelButtonText, items, null);
-
-            return result;
+            return await FlashPrepareDialog.ShowDialogAsync(title, confirmButtonText, cancelButtonText, items, null);
         }
     }
 }

@@ -97,9 +97,7 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
                 RootGrid.Children.Add(_positiveButton);
             }
 
-            var result = await _resultTaskCompletionSource.Task;
-
-            return result;
+            return await _resultTaskCompletionSource.Task;
         }
 
         private async void NegativeButtonOnClicked(object sender, EventArgs e)

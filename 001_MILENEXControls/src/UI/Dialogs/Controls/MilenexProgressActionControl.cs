@@ -48,9 +48,7 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
         /// </summary>
         public async Task<object> ShowAsync(string actionButtonText, Action action = null)
         {
-            var result = await _milenexProgressActionControlBuilder.ShowAsync(actionButtonText, action);
-
-            return result;
+            return await _milenexProgressActionControlBuilder.ShowAsync(actionButtonText, action);
         }
 
         /// <summary>

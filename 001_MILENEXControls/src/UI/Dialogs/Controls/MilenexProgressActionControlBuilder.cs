@@ -72,9 +72,7 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
             _actionButton.Text = actionText;
             _action = action;
             _actionButton.IsVisible = true;
-            var result = await _resultTaskCompletionSource.Task;
-
-            return result;
+            return await _resultTaskCompletionSource.Task;
         }
 
         public void ShowAction(string actionName)

@@ -25,9 +25,7 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
         /// </summary>
         public async Task<bool> ShowAsync(string positiveButton, string negativeButton = null)
         {
-            var result = await _confirmControlBuilder.ShowAsync(positiveButton, negativeButton);
-
-            return result;
+            return await _confirmControlBuilder.ShowAsync(positiveButton, negativeButton);
         }
 
         public void Close()

@@ -128,12 +128,10 @@ namespace MILENEX.Controls.UI.Dialogs.Controls
         {
             // The title row sizes to its text, and the carousel takes the rest of the minimum
             // 120-unit height.
-            var mainGrid = new Grid
+            RootGrid = new Grid
             {
                 MinimumHeightRequest = 120
             };
-            
-            RootGrid = mainGrid;
             RootGrid.RowDefinitions.Add(new RowDefinition{Height = GridLength.Auto});
             RootGrid.RowDefinitions.Add(new RowDefinition{Height = GridLength.Star});
 

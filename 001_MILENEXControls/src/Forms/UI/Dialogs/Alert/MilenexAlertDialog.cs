@@ -218,9 +218,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Alert
             };
 
             if (!await alertDialog.ShowAsync()) return false;
-            var result = await alertDialog.TaskCompletionSource.Task;
-
-            return result;
+            return await alertDialog.TaskCompletionSource.Task;
         }
     }
 }

@@ -45,9 +45,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Choice
             if (!await dialog.ShowAsync()) return -1;
 
             // The task is completed by ChoiceDialogBuilder.CloseAsync after the dialog closes.
-            var result = await dialog.TaskCompletionSource.Task; 
-            
-            return result;
+            return await dialog.TaskCompletionSource.Task;
         }
     }
 }

@@ -45,9 +45,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Confirm
             // completes TaskCompletionSource, or at once as false when the dialog is not shown.
             if (!await confirmDialog.ShowAsync()) return false;
 
-            var result = await confirmDialog.TaskCompletionSource.Task;
-
-            return result;
+            return await confirmDialog.TaskCompletionSource.Task;
         }
     }
 }
