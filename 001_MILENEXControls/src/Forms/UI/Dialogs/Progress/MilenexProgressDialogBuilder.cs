@@ -464,9 +464,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress
 
             // The text and action are assigned as properties and also passed to ShowAsync. The
             // result is whatever the action control returns.
-            var result = await progressActionControl.ShowAsync(actionText, action);
-
-            return result;
+            return await progressActionControl.ShowAsync(actionText, action);
         }
 
         private void MilenexProgressActionControlOnClosed(object sender, EventArgs e)
@@ -479,21 +477,19 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress
         /// Returns the confirm control's choice. The negative button text is optional and passed
         /// through as null when omitted.
         /// </summary>
-        public async Task<bool> ShowConfirmAsync(string positiveButton, string negative = null)
+        public async Task<bool> ShowConfirmAsync(string positiveButton, string negativeButton = null)
         {
-            var progressActionControl = _milenexProgressConfirmControl.Value;
+            var progressConfirmControl = _milenexProgressConfirmControl.Value;
             _seperatorBoxView.IsVisible = false;
             _actionView.IsVisible = true;
-            _actionView.Content = progressActionControl;
+            _actionView.Content = progressConfirmControl;
 
             if (_actionView.HeightRequest != _actionViewActionHeight)
                 _actionView.HeightRequest = _actionViewActionHeight;
 
-            progressActionControl.Closed += MilenexProgressConfirmControlOnClosed;
+            progressConfirmControl.Closed += MilenexProgressConfirmControlOnClosed;
 
-            var result = await progressActionControl.ShowAsync(positiveButton, negative);
-
-            return result;
+            return await progressConfirmControl.ShowAsync(positiveButton, negativeButton);
         }
 
         private void MilenexProgressConfirmControlOnClosed(object sender, EventArgs e)

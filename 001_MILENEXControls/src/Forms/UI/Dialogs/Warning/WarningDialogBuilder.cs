@@ -16,7 +16,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Warning
     {
         private readonly MilenexWarningDialog _milenexWarningDialog;
         private readonly Grid _rootGrid = new Grid();
-        private double _delayPassed;
+        private double _secondsRemaining;
         private readonly Timer _timer;
 
         public WarningDialogBuilder(MilenexWarningDialog milenexWarningDialog)
@@ -28,7 +28,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Warning
             _milenexWarningDialog.Disappearing += MilenexWarningDialogOnDisappearing;
             // Counts down from DelayInSeconds; for example, a delay of 3 shows " (2)", " (1)", "
             // (0)" and then the plain text on the fourth tick.
-            _delayPassed = _milenexWarningDialog.Config.DelayInSeconds;
+            _secondsRemaining = _milenexWarningDialog.Config.DelayInSeconds;
             // System.Timers fires on a worker thread, so all UI changes in the handler are
             // marshalled to the main thread.
             _timer = new Timer(1000) {AutoReset = true};
@@ -191,7 +191,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Warning
 
                 // Exact comparison works because the value only moves down by whole steps from the
                 // configured delay; a non-integer delay never equals zero.
-                if (_delayPassed == 0)
+                if (_secondsRemaining == 0)
                 {
                     _timer.Stop();
                     // The timer is disposed once the countdown ends, so the dialog cannot restart
@@ -206,10 +206,10 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Warning
                 }
                 else
                 {
-                    _delayPassed--;
+                    _secondsRemaining--;
                     // The suffix shows the seconds left after this tick, reaching " (0)" one tick
                     // before the button is enabled.
-                    var buttonText = _milenexWarningDialog.Config.ConfirmButtonConfig.Text + $" ({_delayPassed})";
+                    var buttonText = _milenexWarningDialog.Config.ConfirmButtonConfig.Text + $" ({_secondsRemaining})";
 
                     Device.InvokeOnMainThreadAsync(() => { ConfirmButton.Text = buttonText; });
                 }
@@ -236,7 +236,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Warning
 
         private bool HasDelayElapsed()
         {
-            return _delayPassed == 0;
+            return _secondsRemaining == 0;
         }
     }
 }

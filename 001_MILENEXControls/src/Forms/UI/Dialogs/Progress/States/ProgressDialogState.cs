@@ -74,7 +74,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
         /// Also stores the layout in _messageStackLayout, which CreateMobileHintLayout reads
         /// afterwards; only the message scrolls, the title stays fixed above it.
         /// </summary>
-        private StackLayout CreateMessageScrollView()
+        private StackLayout CreateMessageStackLayout()
         {
             _messageStackLayout = new StackLayout()
             {
@@ -101,7 +101,7 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
 
             // Both labels are single instances, so a later call that adds them to a new layout
             // moves them out of the earlier one.
-            StackLayout messageStackLayout = CreateMessageScrollView();
+            StackLayout messageStackLayout = CreateMessageStackLayout();
 
             Grid.SetRow(messageStackLayout, 1);
             RootGrid.Children.Add(messageStackLayout);
@@ -229,17 +229,17 @@ namespace MILENEX.Controls.Forms.UI.Dialogs.Progress.States
 
             // Calling this replaces _messageStackLayout, so the VerticalOptions line below applies
             // to the newly created layout.
-            var messageScrollView = CreateMessageScrollView();
+            var messageStackLayout = CreateMessageStackLayout();
 
             InfoTitleLabel.Text = Dialog.InfoTitle;
             MessageLabel.Text = Dialog.Message;
 
-            Grid.SetRow(messageScrollView, 0);
+            Grid.SetRow(messageStackLayout, 0);
             Grid.SetRow(infoGrid, 1);
             // The hint grid shares row 1 with the layout added by SetMessageStackLayout, and the
             // two overlap.
             Grid.SetRow(hintGrid, 1);
-            hintGrid.Children.Add(messageScrollView);
+            hintGrid.Children.Add(messageStackLayout);
             hintGrid.Children.Add(infoGrid);
 
             _messageStackLayout.VerticalOptions = LayoutOptions.Start;
