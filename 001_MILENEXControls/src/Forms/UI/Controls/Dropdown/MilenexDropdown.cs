@@ -44,14 +44,11 @@ namespace MILENEX.Controls.Forms.UI.Controls.Dropdown
             set => SetValue(DropdownIconProperty, value);
         }
 
-        /// <summary>
-        /// default(double) is 0.0, so the default icon size is 0.0 + 40.0 = 40.0.
-        /// </summary>
         public static readonly BindableProperty DropdownIconSizeProperty = BindableProperty.Create(
             nameof(DropdownIconSize),
             typeof(double),
             typeof(MilenexDropdown),
-            default(double) + 40.0);
+            40.0);
 
         public double DropdownIconSize
         {

@@ -33,7 +33,7 @@ namespace MILENEX.Controls.Forms.UI.Controls.Switches
         {
             // The handler is wrapped in a weak event handler, so the subscription does not keep
             // this switch alive.
-            Toggled += new MilenexWeakEventHandler<ToggledEventArgs>(new EventHandler<ToggledEventArgs>(OnToggled)).Handler;
+            Toggled += new MilenexWeakEventHandler<ToggledEventArgs>(OnToggled).Handler;
         }
 
         private void OnToggled(object sender, ToggledEventArgs e)

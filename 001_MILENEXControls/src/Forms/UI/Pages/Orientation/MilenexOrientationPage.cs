@@ -101,11 +101,9 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
         {
             try
             {
-                var lastWindowSize = MilenexConstants.WindowsWindowSize;
-
                 if (_windowsService != null)
                 {
-                    windowSize = lastWindowSize.Width == 0 ? _windowsService.WindowSize : MilenexConstants.WindowsWindowSize;
+                    windowSize = MilenexConstants.WindowsWindowSize.Width == 0 ? _windowsService.WindowSize : MilenexConstants.WindowsWindowSize;
                 }
 
                 // Widths up to 870 use the portrait layout, so a 870-wide window is portrait and
