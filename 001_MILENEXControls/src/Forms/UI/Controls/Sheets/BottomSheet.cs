@@ -65,11 +65,11 @@ namespace MILENEX.Controls.Forms.UI.Controls.Sheets
             {
                 // Physical pixels divided by density gives device-independent units, e.g. 2400 px
                 // at density 3 is 800.
-                var requestValue = DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density;
+                var screenHeight = DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density;
                 // The cut is truncated to a whole number, so with 800 and a value of 0.25 the
                 // height becomes 800 - 200 = 600.
-                var fractionalHeight = (int)(requestValue * value);
-                this.HeightRequest = requestValue - fractionalHeight;
+                var fractionalHeight = (int)(screenHeight * value);
+                this.HeightRequest = screenHeight - fractionalHeight;
                 // Keeps SheetHeight in step so bindings on it see the same computed height.
                 this.SheetHeight = HeightRequest;
                 _sheetHeightPercentage = value;

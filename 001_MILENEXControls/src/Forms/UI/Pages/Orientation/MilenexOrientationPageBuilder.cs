@@ -30,7 +30,7 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 		/// The orientation of the built layout, so the shadow offsets follow the layout, also where
 		/// a window's width or the Desktop idiom picked it.
 		/// </summary>
-		private DisplayOrientation DisplayOrientation => _milenexOrientationPage.CurrentLayoutOrientation;
+		private DisplayOrientation LayoutOrientation => _milenexOrientationPage.CurrentLayoutOrientation;
 
 		private MilenexCollectionViewScrollBehavior _milenexCollectionViewScrollBehavior;
 		private ScrollViewScrollBehavior _scrollViewScrollBehavior;
@@ -120,8 +120,6 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 				// is asked from the Windows service. That service exists only on UWP.
 				if (windowsWindowSize.Width == 0.0 && _windowsService != null)
 					windowsWindowSize = _windowsService.WindowSize;
-				else
-					windowsWindowSize = MilenexConstants.WindowsWindowSize;
 
 				// Width, not orientation, picks the layout on Windows: 870 or less stacks
 				// vertically, so an 870-wide window is still Portrait and 871 is Landscape.
@@ -219,10 +217,10 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 
             if (_milenexOrientationPage.TitleBar != null)
             {
-                var emptyHeaderLayout = ConstructTitleBarLayout();
+                var titleBarLayout = ConstructTitleBarLayout();
 
-                Grid.SetRow(emptyHeaderLayout, 0);
-                leftSideGrid.Children.Add(emptyHeaderLayout);
+                Grid.SetRow(titleBarLayout, 0);
+                leftSideGrid.Children.Add(titleBarLayout);
             }
             else
             {
@@ -371,12 +369,12 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
                         Height = GridLength.Auto
                     });
 
-                    var emptyHeaderLayout = ConstructTitleBarLayout();
+                    var titleBarLayout = ConstructTitleBarLayout();
 
-                    Grid.SetRow(emptyHeaderLayout, 0);
+                    Grid.SetRow(titleBarLayout, 0);
                     Grid.SetRow(_milenexOrientationPage.DetailHeader, 1);
 
-                    animationLayout.Children.Add(emptyHeaderLayout);
+                    animationLayout.Children.Add(titleBarLayout);
                     animationLayout.Children.Add(_milenexOrientationPage.DetailHeader);
 
                     Grid.SetRow(animationLayout, 0);
@@ -422,12 +420,12 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
             }
             else if (_milenexOrientationPage.TitleBar != null)
             {
-                var emptyHeaderLayout = ConstructTitleBarLayout();
+                var titleBarLayout = ConstructTitleBarLayout();
 
-                Grid.SetRow(emptyHeaderLayout, 0);
+                Grid.SetRow(titleBarLayout, 0);
                 Grid.SetRow(_milenexOrientationPage.PageContent, 1);
 
-                RootGrid.Children.Add(emptyHeaderLayout);
+                RootGrid.Children.Add(titleBarLayout);
                 RootGrid.Children.Add(_milenexOrientationPage.PageContent);
             }
             else
@@ -489,7 +487,7 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
                 _milenexCollectionViewScrollBehavior = new MilenexCollectionViewScrollBehavior();
                 collectionView.Behaviors.Add(_milenexCollectionViewScrollBehavior);
 
-                var milenexAnimationProgress = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.HeightRequestProperty, nameof(ScrollViewScrollBehavior.ScrollY), _milenexCollectionViewScrollBehavior,
+                var milenexAnimationProgress = Animations.AnimateProgressDouble.CreateAnimationProgress(VisualElement.HeightRequestProperty, nameof(MilenexCollectionViewScrollBehavior.ScrollY), _milenexCollectionViewScrollBehavior,
                     5, _milenexOrientationPage.HeaderHeight, _milenexOrientationPage.HeaderHeight, 110);
 
                 _milenexOrientationPage.Header.Behaviors.Add(milenexAnimationProgress);
@@ -552,7 +550,7 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
                 ShadowEffect.SetOpacity(_milenexOrientationPage.Action, 1.5);
                 ShadowEffect.SetRadius(_milenexOrientationPage.Action, 20);
 
-                if (DisplayOrientation == DisplayOrientation.Portrait)
+                if (LayoutOrientation == DisplayOrientation.Portrait)
 	            {
 		            ShadowEffect.SetOffsetX(_milenexOrientationPage.Action, 5);
 		            ShadowEffect.SetOffsetY(_milenexOrientationPage.Action, 0);
@@ -568,7 +566,7 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
                 ShadowEffect.SetOpacity(_milenexOrientationPage.Action, 0.8);
                 ShadowEffect.SetRadius(_milenexOrientationPage.Action, 2);
 
-                if (DisplayOrientation == DisplayOrientation.Portrait)
+                if (LayoutOrientation == DisplayOrientation.Portrait)
 	            {
 		            ShadowEffect.SetOffsetX(_milenexOrientationPage.Action, 1);
 		            ShadowEffect.SetOffsetY(_milenexOrientationPage.Action, 0);
@@ -584,7 +582,7 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
                 ShadowEffect.SetOpacity(_milenexOrientationPage.Action, 0.8);
                 ShadowEffect.SetRadius(_milenexOrientationPage.Action, 2);
 
-                if (DisplayOrientation == DisplayOrientation.Portrait)
+                if (LayoutOrientation == DisplayOrientation.Portrait)
 	            {
 		            ShadowEffect.SetOffsetX(_milenexOrientationPage.Action, 1);
 		            ShadowEffect.SetOffsetY(_milenexOrientationPage.Action, 0);
@@ -610,7 +608,7 @@ namespace MILENEX.Controls.Forms.UI.Pages.Orientation
 			ShadowEffect.SetColor(_milenexOrientationPage.Header, Color.Black);
 
 			// Portrait has no header shadow, so one added in an earlier landscape build is removed.
-			if (DisplayOrientation == DisplayOrientation.Portrait)
+			if (LayoutOrientation == DisplayOrientation.Portrait)
 			{
 				_milenexOrientationPage.Header.Effects.Remove(_milenexOrientationPage.Header.Effects.OfType<ShadowEffect>().FirstOrDefault());
 				return;
